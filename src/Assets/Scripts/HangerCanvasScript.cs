@@ -300,7 +300,7 @@ public class HangerCanvasScript : MonoBehaviour
 		if (SecondTimePlaying == false && FirstTimePlaying == true && CryptoPlayerPrefsX.GetBool ("Once7000") == false) 
 		{
 			CryptoPlayerPrefsX.SetBool("Once7000", true);
-			CryptoPlayerPrefs.SetInt("AllShuttleDestroyed0", 0);
+			CryptoPlayerPrefs.SetInt("AllShuttleDestroyed", 0);
 			CryptoPlayerPrefs.SetInt("AllFighterDestroyed", 0);
 			CryptoPlayerPrefs.SetInt("AllLCruiserDestroyed", 0);
 			CryptoPlayerPrefs.SetInt("AllHCruiserDestroyed", 0);
@@ -343,7 +343,7 @@ public class HangerCanvasScript : MonoBehaviour
 
 		if (FirstTimePlaying == false)
 		{
-			CryptoPlayerPrefs.SetInt("AllShuttleDestroyed0", 0);
+			CryptoPlayerPrefs.SetInt("AllShuttleDestroyed", 0);
 			CryptoPlayerPrefs.SetInt("AllFighterDestroyed", 0);
 			CryptoPlayerPrefs.SetInt("AllLCruiserDestroyed", 0);
 			CryptoPlayerPrefs.SetInt("AllHCruiserDestroyed", 0);
