@@ -69,6 +69,7 @@ public static class Game
 			return;
 		}
 		int loads = Engine.Loads;
+		Engine.StartPending();
 		Send(target, "PointerEnter");
 		Engine.Run(seconds);
 		if (Engine.Loads == loads) Send(target, "PointerExit");
