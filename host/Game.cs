@@ -32,6 +32,7 @@ public static class Game
 
 	public static void Start(string scene)
 	{
+		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		Scenes.Register();
 		Engine.Reset();
 		Head = RestPose;
