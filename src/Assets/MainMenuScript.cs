@@ -29,7 +29,7 @@ public class MainMenuScript : MonoBehaviour {
 		AmbientVol = PlayerPrefs.GetFloat ("AmbientVol");
 		if(AmbientVol == 0.01f) {AmbientVol -= 0.01f;}
 		AmbientSound.volume = AmbientVol;
-		VolumeText.text = (AmbientVol*100).ToString()+"%";
+		VolumeText.text = Mathf.RoundToInt(AmbientVol*100).ToString()+"%";
 
 		GazeTimer = PlayerPrefs.GetFloat ("GazeTimer");
 		AmbientSound.time = PlayerPrefs.GetFloat ("AmbientTime");
@@ -234,7 +234,7 @@ public class MainMenuScript : MonoBehaviour {
 			
 			AmbientVol += 0.05f;
 		AmbientVol = Mathf.RoundToInt (AmbientVol *100) / 100.0f;
-		VolumeText.text = (AmbientVol*100).ToString()+"%";
+		VolumeText.text = Mathf.RoundToInt(AmbientVol*100).ToString()+"%";
 			Invoke ("OptionsVolUpButtonClick", 0.5f);
 		PlayerPrefs.SetFloat ("AmbientVol", AmbientVol);
 		SoundClickTone();
@@ -262,7 +262,7 @@ public class MainMenuScript : MonoBehaviour {
 		
 			AmbientVol -= 0.05f;
 		AmbientVol = Mathf.RoundToInt (AmbientVol *100) / 100.0f;
-		VolumeText.text = (AmbientVol*100).ToString()+"%";
+		VolumeText.text = Mathf.RoundToInt(AmbientVol*100).ToString()+"%";
 			Invoke ("OptionsVolDownButtonClick", 0.5f);
 
 
