@@ -61,16 +61,16 @@ public static class Game
 
 	public static void Gaze(string name, float seconds)
 	{
+		Engine.StartPending();
 		GameObject target = GameObject.Find(name);
 		Image image = target == null ? null : target.GetComponent<Image>();
 		BoxCollider box = target == null ? null : target.GetComponent<BoxCollider>();
 		if (target == null || image != null && !image.raycastTarget || box != null && !box.enabled) {
-			Console.WriteLine("nothing to gaze at: " + name);
+			Engine.Print("nothing to gaze at: " + name);
 			Engine.Run(seconds);
 			return;
 		}
 		int loads = Engine.Loads;
-		Engine.StartPending();
 		Send(target, "PointerEnter");
 		Engine.Run(seconds);
 		if (Engine.Loads == loads) Send(target, "PointerExit");
@@ -106,6 +106,7 @@ public static class Game
 	// the screen as text: scene, texts, shown sprites, bars, animations, sounds, enemies' bearings
 	public static string Show()
 	{
+		Engine.StartPending();
 		var s = new StringBuilder();
 		s.AppendLine("[" + Engine.SceneName + "]  time " + Time.time.ToString("0.00", CultureInfo.InvariantCulture) + " s");
 		if (RenderSettings.skybox != null) s.AppendLine("  sky: " + RenderSettings.skybox.name);

@@ -18,6 +18,9 @@ public abstract class GameTest
 		Environment.SetEnvironmentVariable("SKYFIGHTER_PREFS", Path.Combine(Path.GetTempPath(), "skyfighter-tests.prefs"));
 		PlayerPrefs.Reload();
 		PlayerPrefs.DeleteAll();
+		// the settings the main menu saves on its first start
+		PlayerPrefs.SetFloat("GazeTimer", 2f);
+		PlayerPrefs.SetFloat("AmbientVol", 0.5f);
 		Engine.Output = Log.Add;
 	}
 
@@ -55,6 +58,7 @@ public abstract class GameTest
 		CryptoPlayerPrefsX.SetBoolArray("FighterBought", Enumerable.Range(0, 5).Select(i => i <= fighter).ToArray());
 		CryptoPlayerPrefsX.SetBool("FighterBought1", true);
 		for (int i = 0; i < 5; i++) CryptoPlayerPrefsX.SetIntArray("FighterInfo" + i, new[] { 6, 6, 6, 6, 6, 6, 6, 6 });
+		CryptoPlayerPrefsX.SetBool("FighterInfoDone", true);
 		CryptoPlayerPrefsX.SetIntArray("FighterColorATM", new[] { 0, 1, 2, 3, 4 });
 		for (int m = 1; m <= 3; m++) CryptoPlayerPrefsX.SetBool("mission" + m, m <= missionsAvailable + 1);
 	}
