@@ -21,7 +21,7 @@ public static class Scenes
 		{ "FightersCostPanelImage", 5 }, { "TutorialSound", 10 },
 		{ "GunShotClip", 5 }, { "MenuButtonsImages", 3 }, { "MsPointerMaterial", 2 }, { "ImpactClip", 6 },
 		{ "ImpactSound", 9 }, { "MissileBeepClip", 2 }, { "WarningSounds", 3 }, { "GunShotSource", 8 },
-		{ "skybox", 4 }, { "MainFighterGun", 0 }, { "InstructionsAudioClip", 6 }, { "EndGameClip", 2 },
+		{ "skybox", 5 }, { "MainFighterGun", 0 }, { "InstructionsAudioClip", 6 }, { "EndGameClip", 2 },
 	};
 	// public fields the scripts fill themselves while they run
 	static readonly HashSet<string> SetByScripts = new HashSet<string> { "LockedTarget", "MainFighterGun" };

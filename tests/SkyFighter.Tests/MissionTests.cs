@@ -88,4 +88,76 @@ public class MissionTests : MissionTest
 		Assert.NotNull(Find("EndGamePanel"));
 		Assert.Equal(Ms.EndGameClip[1], Ms.EndGameWords.clip);
 	}
+
+	[Fact]
+	public void AWonMissionIsPaidUnlocksTheNextAndSaves()
+	{
+		Mission(1, 0, 0, 0);
+		CryptoPlayerPrefs.SetInt("MissionsAvailable", 0);
+		Engine.LoadScene("ViewCorrectionScene");
+		Wait(46f);
+		foreach (EnemyFighterScript ship in Ships) Kill(ship);
+		Wait(0.1f);
+		Assert.Equal(8, Ms.ShuttleDestroyed);
+		Wait(2f);
+		Assert.Equal("MissionCompletedSprite", SpriteOf("EndMenuTitle"));
+		Assert.Equal("800 Cr.", TextOf("EnemiesDestroyedText"));
+		Assert.Equal("1000 Cr.", TextOf("MissionCompleteText"));
+		Assert.Equal("2800 Cr.", TextOf("TotalText"));
+		Assert.Equal(2800, CryptoPlayerPrefs.GetInt("Money"));
+		Assert.Equal(1, CryptoPlayerPrefs.GetInt("MissionsAvailable"));
+		Assert.Equal(8, CryptoPlayerPrefs.GetInt("AllShuttleDestroyed"));
+		Gaze("ReplayButton", 3f);
+		Wait(46f);
+		foreach (EnemyFighterScript ship in Ships) Kill(ship);
+		Wait(2.1f);
+		Assert.Equal(1, CryptoPlayerPrefs.GetInt("MissionsAvailable"));
+		Assert.Equal(5600, CryptoPlayerPrefs.GetInt("Money"));
+	}
+
+	[Fact]
+	public void TheFirstMissionEndsUnwonAtFiveMinutes()
+	{
+		Mission(1, 4);
+		Wait(299f);
+		Assert.Null(Find("EndGamePanel"));
+		Wait(1.1f);
+		Assert.NotNull(Find("EndGamePanel"));
+		Assert.Null(SpriteOf("EndMenuTitle"));
+		Assert.Equal(0, CryptoPlayerPrefs.GetInt("MissionsAvailable") - 15);
+	}
+
+	[Fact]
+	public void OnMarsTwoBombersThatReachTheBaseCountAndFourLoseTheMission()
+	{
+		Mission(6, 4);
+		Wait(1.1f);
+		EnemyFighterScript bomber = Ships[0];
+		bomber.transform.position = new Vector3(0f, 0f, 15f);
+		Wait(1f);
+		Assert.False(bomber);
+		Assert.Equal(1, Field<int>(Ms, "BomberThrough"));
+		Assert.Equal(0, Ms.ShuttleDestroyed);
+		foreach (EnemyFighterScript ship in Ships) ship.transform.position = new Vector3(0f, 0f, 15f);
+		Wait(15f);
+		foreach (EnemyFighterScript ship in Ships.Take(1)) ship.transform.position = new Vector3(0f, 0f, 15f);
+		Wait(1f);
+		Assert.Equal(4, Field<int>(Ms, "BomberThrough"));
+		Assert.NotNull(Find("EndGamePanel"));
+	}
+
+	[Fact]
+	public void FreeRoamPaysKillsButUnlocksNothing()
+	{
+		Mission(4, 4);
+		CryptoPlayerPrefs.SetInt("MissionsAvailable", 3);
+		Engine.LoadScene("ViewCorrectionScene");
+		Wait(1.1f);
+		foreach (EnemyFighterScript ship in Ships) Kill(ship);
+		Ms.GameFinished();
+		Assert.True(Ms.ShuttleDestroyed > 0);
+		Assert.Equal(Ms.ShuttleDestroyed * 600 + " Cr.", TextOf("TotalText"));
+		Assert.Equal("0 Cr.", TextOf("MissionCompleteText"));
+		Assert.Equal(3, CryptoPlayerPrefs.GetInt("MissionsAvailable"));
+	}
 }
