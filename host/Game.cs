@@ -17,10 +17,12 @@ using UnityEngine.UI;
 
 public static class Game
 {
-	// A real headset never reports an exactly level pose; the game takes the first pose it sees
-	// as the neutral one (MainPlayerScript's camFix), so the stand-in starts a hair off level.
-	public static readonly Vector3 RestPose = new Vector3(0f, 0.01f, 0f);
-	public static Vector3 Head = RestPose;
+	// The headset's pose, as the player last gave it.
+	public static Vector3 Head;
+
+	// A real headset never reports an exactly level pose, and the game takes the first pose it sees
+	// as the neutral one (MainPlayerScript's camFix): the stand-in's sensor reads a hair off level.
+	public static Vector3 Sensor { get { return Head + new Vector3(0f, 0.01f, 0f); } }
 
 	public static void Main(string[] args)
 	{
@@ -35,7 +37,7 @@ public static class Game
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		Scenes.Register();
 		Engine.Reset();
-		Head = RestPose;
+		Head = Vector3.zero;
 		Engine.LoadScene(scene);
 	}
 
@@ -93,7 +95,7 @@ public static class Game
 	{
 		Head = new Vector3(x, y, z);
 		Camera camera = Engine.SceneObjects().Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null);
-		if (camera != null) camera.transform.localEulerAngles = Head;
+		if (camera != null) camera.transform.localEulerAngles = Sensor;
 		Engine.Step();
 	}
 

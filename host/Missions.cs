@@ -35,7 +35,7 @@ public static class Missions
 		script.MainPlayer = player;
 		script.CameraHolder = Obj("CameraHolder", player);
 		GameObject camera = Obj("MainCamera", script.CameraHolder, typeof(Camera));
-		camera.transform.localEulerAngles = Game.Head;
+		camera.transform.localEulerAngles = Game.Sensor;
 		script.MainCamera = camera.GetComponent<Camera>();
 		script.EnemyLocationObject = Obj("EnemyLocationObject", camera);
 		script.EnemyLocationArrow = Obj("EnemyLocationArrow", camera);
