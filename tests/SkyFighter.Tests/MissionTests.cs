@@ -79,7 +79,7 @@ public class MissionTests : MissionTest
 		Wait(20f);
 		Assert.Contains(Ships, s => Vector3.Distance(s.transform.position, Player.MainPlayer.transform.position) < 200f);
 		Assert.InRange(Player.HealthBar.GetComponent<RectTransform>().sizeDelta.x, 1f, 56f);
-		Wait(10f);
+		for (int i = 0; i < 120 && GameObject.FindGameObjectWithTag("FighterBody") != null; i++) Wait(1f);
 		Assert.True(Played("ImpactSound8"));
 		Assert.True(Played("BigExplosion"));
 		Assert.Null(GameObject.FindGameObjectWithTag("FighterBody"));

@@ -17,8 +17,9 @@ public class EnemyFighterScript : MonoBehaviour {
 	public bool HoldFire;
 	public Rigidbody EnemyBullet;
 	public GameObject Explosion;
-	public float FireRange = 400f;
-	public float FireAngle = 30f;
+	public float FireRange = 300f;
+	public float FireAngle = 15f;
+	public float BreakOffRange = 40f;
 
 	public float Health {
 		get { return HealthCurrent / MaxHealth; }
@@ -49,8 +50,11 @@ public class EnemyFighterScript : MonoBehaviour {
 		if (SuicideBomber) {
 			target = BasePos;
 		}
-		Quaternion look = Quaternion.LookRotation (target - transform.position);
-		transform.rotation = Quaternion.Lerp (transform.rotation, look, EnemyFighterCurrentMobility);
+		//Close in, fly past and come around again
+		if (Vector3.Distance (transform.position, target) > BreakOffRange) {
+			Quaternion look = Quaternion.LookRotation (target - transform.position);
+			transform.rotation = Quaternion.Lerp (transform.rotation, look, EnemyFighterCurrentMobility);
+		}
 		transform.Translate (Vector3.forward * Time.deltaTime * EnemyFighterCurrentSpeed);
 
 		if (SuicideBomber && Vector3.Distance (transform.position, BasePos) < 20f) {
