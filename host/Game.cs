@@ -81,14 +81,19 @@ public static class Game
 	// the gaze event reaches the scene's scripts as NAME+event and the object's own as event
 	static void Send(GameObject target, string pointerEvent)
 	{
-		var calls = new List<KeyValuePair<MonoBehaviour, MethodInfo>>();
+		foreach (var call in Handlers(target, pointerEvent).ToList()) call.Value.Invoke(call.Key, null);
+	}
+
+	static bool Handled(GameObject target, string pointerEvent) { return Handlers(target, pointerEvent).Any(); }
+
+	static IEnumerable<KeyValuePair<MonoBehaviour, MethodInfo>> Handlers(GameObject target, string pointerEvent)
+	{
 		foreach (GameObject g in Engine.SceneObjects())
 			foreach (MonoBehaviour b in g.GetComponents<MonoBehaviour>()) {
 				string method = g == target ? pointerEvent : target.name + pointerEvent;
 				MethodInfo m = b.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null);
-				if (m != null) calls.Add(new KeyValuePair<MonoBehaviour, MethodInfo>(b, m));
+				if (m != null) yield return new KeyValuePair<MonoBehaviour, MethodInfo>(b, m);
 			}
-		foreach (var call in calls) call.Value.Invoke(call.Key, null);
 	}
 
 	public static void Look(float x, float y, float z)
@@ -124,6 +129,9 @@ public static class Game
 			}
 			if (parts.Count > 0) s.AppendLine("  " + g.name + ": " + string.Join(", ", parts));
 		}
+		var buttons = Engine.SceneObjects().Where(g => g.activeInHierarchy && Handled(g, "PointerEnter")).Select(g =>
+			g.name + (g.GetComponent<Button>() != null && !g.GetComponent<Button>().interactable ? " (locked)" : ""));
+		if (buttons.Any()) s.AppendLine("  buttons: " + string.Join(", ", buttons.Distinct()));
 		foreach (Animation a in Engine.SceneObjects().Select(g => g.GetComponent<Animation>()).Where(a => a != null))
 			foreach (AnimationState st in a.states.Where(st => st.enabled))
 				s.AppendLine("  animation " + a.name + "." + st.name + (st.speed >= 0 ? " forward" : " backward"));
