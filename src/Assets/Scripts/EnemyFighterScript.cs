@@ -31,6 +31,7 @@ public class EnemyFighterScript : MonoBehaviour {
 	//The base: where the player starts the mission
 	Vector3 BasePos = Vector3.zero;
 	bool pauseMenuOn;
+	bool breakingOff;
 	bool dead;
 
 	void Start () {
@@ -50,8 +51,15 @@ public class EnemyFighterScript : MonoBehaviour {
 		if (SuicideBomber) {
 			target = BasePos;
 		}
-		//Close in, fly past and come around again
-		if (Vector3.Distance (transform.position, target) > BreakOffRange) {
+		//Close in, fly past, and come around again once out of range
+		float distance = Vector3.Distance (transform.position, target);
+		if (distance < BreakOffRange) {
+			breakingOff = true;
+		}
+		if (distance > FireRange) {
+			breakingOff = false;
+		}
+		if (!breakingOff) {
 			Quaternion look = Quaternion.LookRotation (target - transform.position);
 			transform.rotation = Quaternion.Lerp (transform.rotation, look, EnemyFighterCurrentMobility);
 		}
