@@ -2,7 +2,6 @@
 // controller "Ms", and the prefabs the scripts instantiate (fighters, bullets, enemies, missile,
 // mothership, explosions), with blank meshes of a set size for the colliders.
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -42,7 +41,7 @@ public static class Missions
 		script.MainFighter = Obj("MainFighter", player);
 		script.MainFighter.transform.localPosition = new Vector3(0, -1.2f, 1f);
 		script.GunHolder = Enumerable.Range(1, 8).Select(i => Obj("GunHolder" + i, player)).ToArray();
-		script.ThemeMusic = Scenes.MakeMusic("ThemeMusic", player);
+		script.ThemeMusic = Scenes.Music("ThemeMusic", player);
 		script.PointerArrow = Obj("PointerArrow", null, typeof(LineRenderer)).GetComponent<LineRenderer>();
 		script.MainPointer = Obj("MainPointer", null);
 		script.EnemyLocator = Obj("EnemyLocator", null);
@@ -54,21 +53,21 @@ public static class Missions
 		script.EnemyLocator.SetActive(false);
 
 		// the HUD and the menus
-		GameObject hud = Scenes.MakeUI("PlayPanel", null);
-		script.HealthBar = Scenes.MakeUI("HealthBar", hud);
+		GameObject hud = Scenes.UI("PlayPanel", null);
+		script.HealthBar = Scenes.UI("HealthBar", hud);
 		script.HealthBar.GetComponent<RectTransform>().sizeDelta = new Vector2(57f, 11.9f);
-		script.ProximityText = Scenes.MakeUI("ProximityText", hud).GetComponent<Text>();
-		GameObject instructions = Scenes.MakeUI("InstructionsPanel", hud);
-		Scenes.MakeUI("InstructionsText", instructions);
+		script.ProximityText = Scenes.UI("ProximityText", hud).GetComponent<Text>();
+		GameObject instructions = Scenes.UI("InstructionsPanel", hud);
+		Scenes.UI("InstructionsText", instructions);
 		instructions.SetActive(false);
-		script.MainCanvas = Scenes.MakeUI("MainCanvas", null);
-		script.PauseMenuPanel = Scenes.MakeUI("PauseMenuPanel", script.MainCanvas);
-		script.EndGamePanel = Scenes.MakeUI("EndGamePanel", script.MainCanvas);
+		script.MainCanvas = Scenes.UI("MainCanvas", null);
+		script.PauseMenuPanel = Scenes.UI("PauseMenuPanel", script.MainCanvas);
+		script.EndGamePanel = Scenes.UI("EndGamePanel", script.MainCanvas);
 		script.MenuButtons = new[] {
-			Scenes.MakeUI("ResumeButton", script.PauseMenuPanel), Scenes.MakeUI("ReplayButton", script.PauseMenuPanel),
-			Scenes.MakeUI("ExitButton", script.PauseMenuPanel), Scenes.MakeUI("ReplayButton", script.EndGamePanel),
-			Scenes.MakeUI("ExitButton", script.EndGamePanel) };
-		foreach (string t in new[] { "EndMenuTitle", "MissionCompleteText", "EnemiesDestroyedText", "TotalText" }) Scenes.MakeUI(t, script.EndGamePanel);
+			Scenes.UI("ResumeButton", script.PauseMenuPanel), Scenes.UI("ReplayButton", script.PauseMenuPanel),
+			Scenes.UI("ExitButton", script.PauseMenuPanel), Scenes.UI("ReplayButton", script.EndGamePanel),
+			Scenes.UI("ExitButton", script.EndGamePanel) };
+		foreach (string t in new[] { "EndMenuTitle", "MissionCompleteText", "EnemiesDestroyedText", "TotalText" }) Scenes.UI(t, script.EndGamePanel);
 		script.PauseMenuPanel.SetActive(false);
 		script.EndGamePanel.SetActive(false);
 		script.MainCanvas.SetActive(false);
@@ -113,8 +112,8 @@ public static class Missions
 		float[] sizes = { 6f, 8f, 40f, 60f, 100f };
 		mission.Enemy = kinds.Select((kind, i) => EnemyPrefab(kind, sizes[i], enemyBullet, explosion)).ToArray();
 		mission.MotherShipPrefab = MotherShipPrefab();
-		Scenes.FillFields(mission, ms, null);
-		Scenes.FillFields(script, player, null);
+		Scenes.Fill(mission, ms, null);
+		Scenes.Fill(script, player, null);
 	}
 
 	static Rigidbody MissilePrefab(GameObject explosion)

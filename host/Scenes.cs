@@ -45,14 +45,14 @@ public static class Scenes
 		return g;
 	}
 
-	static GameObject UI(string name, GameObject parent)
+	internal static GameObject UI(string name, GameObject parent)
 	{
 		return Obj(name, parent, typeof(RectTransform), typeof(Image), typeof(Text), typeof(Button), typeof(BoxCollider));
 	}
 
 	static void UIs(GameObject parent, params string[] names) { foreach (string n in names) UI(n, parent); }
 
-	static AudioSource Music(string name, GameObject parent)
+	internal static AudioSource Music(string name, GameObject parent)
 	{
 		AudioSource music = Obj(name, parent, typeof(AudioSource)).GetComponent<AudioSource>();
 		music.clip = new AudioClip(name + "Clip", 120f);
@@ -65,7 +65,7 @@ public static class Scenes
 
 	// fills each public field still empty with the scene object of that name (made if missing),
 	// or with a named placeholder sprite, material or clip
-	static void Fill(MonoBehaviour script, GameObject parent, Dictionary<string, string[]> names = null)
+	internal static void Fill(MonoBehaviour script, GameObject parent, Dictionary<string, string[]> names = null)
 	{
 		foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)) {
 			object value = f.GetValue(script);
@@ -204,10 +204,4 @@ public static class Scenes
 		Begin();
 		Missions.Build();
 	}
-
-	// the mission scene's builder (Missions.cs) shares the helpers
-	internal static GameObject MakeUI(string name, GameObject parent) { return UI(name, parent); }
-	internal static AudioSource MakeMusic(string name, GameObject parent) { return Music(name, parent); }
-	internal static void FillFields(MonoBehaviour script, GameObject parent, Dictionary<string, string[]> names) { Fill(script, parent, names); }
-	internal static GameObject Made(string name) { return made[name]; }
 }
