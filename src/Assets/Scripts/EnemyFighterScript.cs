@@ -65,7 +65,7 @@ public class EnemyFighterScript : MonoBehaviour {
 		}
 		transform.Translate (Vector3.forward * Time.deltaTime * EnemyFighterCurrentSpeed);
 
-		if (SuicideBomber && Vector3.Distance (transform.position, BasePos) < 20f) {
+		if (SuicideBomber && distance < 20f) {
 			Explode (5);
 		}
 	}
