@@ -99,10 +99,13 @@ public static class Game
 	public static void Look(float x, float y, float z)
 	{
 		Head = new Vector3(x, y, z);
-		Camera camera = Engine.SceneObjects().Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null);
+		Camera camera = Headset();
 		if (camera != null) camera.transform.localEulerAngles = Sensor;
 		Engine.Step();
 	}
+
+	// the camera that the headset moves, in a scene that has one
+	static Camera Headset() { return Engine.SceneObjects().Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null); }
 
 	public static void Key(string name)
 	{
@@ -122,7 +125,8 @@ public static class Game
 			Text text = g.GetComponent<Text>();
 			Image image = g.GetComponent<Image>();
 			if (text != null && text.text != "") parts.Add("\"" + text.text.Replace("\n", " / ") + "\"");
-			if (image != null && (image.overrideSprite ?? image.sprite) != null) parts.Add("sprite " + (image.overrideSprite ?? image.sprite).name);
+			Sprite shown = image == null ? null : image.overrideSprite ?? image.sprite;
+			if (shown != null) parts.Add("sprite " + shown.name);
 			if (g.name.EndsWith("Bar")) {
 				RectTransform rect = g.GetComponent<RectTransform>();
 				parts.Add("bar " + (rect != null ? rect.sizeDelta.x : g.transform.localScale.x).ToString("0.##", CultureInfo.InvariantCulture));
@@ -130,14 +134,14 @@ public static class Game
 			if (parts.Count > 0) s.AppendLine("  " + g.name + ": " + string.Join(", ", parts));
 		}
 		var buttons = Engine.SceneObjects().Where(g => g.activeInHierarchy && Handled(g, "PointerEnter")).Select(g =>
-			g.name + (g.GetComponent<Button>() != null && !g.GetComponent<Button>().interactable ? " (locked)" : ""));
-		if (buttons.Any()) s.AppendLine("  buttons: " + string.Join(", ", buttons.Distinct()));
+			g.name + (g.GetComponent<Button>() != null && !g.GetComponent<Button>().interactable ? " (locked)" : "")).Distinct().ToList();
+		if (buttons.Count > 0) s.AppendLine("  buttons: " + string.Join(", ", buttons));
 		foreach (Animation a in Engine.SceneObjects().Select(g => g.GetComponent<Animation>()).Where(a => a != null))
 			foreach (AnimationState st in a.states.Where(st => st.enabled))
 				s.AppendLine("  animation " + a.name + "." + st.name + (st.speed >= 0 ? " forward" : " backward"));
 		foreach (string sound in Engine.soundsStarted) s.AppendLine("  sound " + sound);
 		Engine.soundsStarted.Clear();
-		Camera camera = Engine.SceneObjects().Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null);
+		Camera camera = Headset();
 		if (camera != null)
 			foreach (GameObject e in new[] { "PauseTargerEnemyShip", "MotherShipGenerators", "MotherShipMesh" }.SelectMany(GameObject.FindGameObjectsWithTag)) {
 				Vector3 d = Quaternion.Inverse(camera.transform.rotation) * (e.transform.position - camera.transform.position);

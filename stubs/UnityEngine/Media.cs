@@ -69,7 +69,6 @@ namespace UnityEngine
 		public float volume = 1f;
 		public float pitch = 1f;
 		public bool loop;
-		public bool playOnAwake;
 		[NonSerialized] bool playing;
 		[NonSerialized] float position;
 

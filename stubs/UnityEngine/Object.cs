@@ -30,7 +30,6 @@ namespace UnityEngine
 		{
 			return Cloner.Clone(original, position, rotation);
 		}
-		public override string ToString() { return name; }
 	}
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
@@ -47,7 +46,6 @@ namespace UnityEngine
 		[NonSerialized] bool active = true;
 		public string tag = "Untagged";
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -56,7 +54,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get { return (Transform)components[0]; } }
-		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		internal bool inScene { get { return !destroyed && !transform.root.gameObject.prefab; } }
@@ -89,7 +86,6 @@ namespace UnityEngine
 		{
 			return Hierarchy(this).Where(g => g.activeInHierarchy).Select(g => g.GetComponent(type)).FirstOrDefault(c => c != null);
 		}
-		public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T)); }
 		public T[] GetComponentsInChildren<T>()
 		{
 			return Hierarchy(this).Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<T>()).ToArray();

@@ -16,7 +16,6 @@ namespace UnityEngine
 		internal void CopyPose(Transform t) { localPosition = t.localPosition; localRotation = t.localRotation; localScale = t.localScale; }
 
 		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
-		public int childCount { get { return children.Count; } }
 
 		public Transform parent
 		{

@@ -69,7 +69,7 @@ public class EnemyTests : MissionTest
 	public void AnEnemyBulletThatReachesTheFighterLowersItsHealth()
 	{
 		Mission(1, 0);
-		Rigidbody bullet = Object.Instantiate(Ms.Enemy[0].GetComponentInChildren<EnemyFighterScript>().EnemyBullet, new Vector3(0, -1.2f, 60f), Quaternion.LookRotation(-Vector3.forward));
+		Rigidbody bullet = Object.Instantiate(((EnemyFighterScript)Ms.Enemy[0].GetComponentInChildren(typeof(EnemyFighterScript))).EnemyBullet, new Vector3(0, -1.2f, 60f), Quaternion.LookRotation(-Vector3.forward));
 		bullet.velocity = -Vector3.forward * 250f;
 		bullet.GetComponent<EnemyBulletScript>().BulletDamage = 25f;
 		Wait(0.5f);
