@@ -140,7 +140,7 @@ public static class Missions
 		script.Explosion = explosion;
 		GameObject mesh = Obj(kind + " Mesh", ship, typeof(MeshFilter), typeof(MeshCollider));
 		mesh.tag = "EnemyMesh";
-		mesh.GetComponent<MeshFilter>().mesh = Box(new Vector3(size, size / 3f, size));
+		mesh.GetComponent<MeshFilter>().mesh = Box(Vector3.one * size);
 		GameObject light = Obj("SearchLight", ship);
 		GameObject box = Obj(kind, root, typeof(BoxCollider), typeof(EnemyAutoFireBoxFollowScript));
 		box.tag = "Enemy";
