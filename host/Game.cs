@@ -113,7 +113,7 @@ public static class Game
 		Engine.Step();
 	}
 
-	// the screen as text: scene, texts, shown sprites, bars, animations, sounds, enemies' bearings
+	// the screen as text: scene, texts, shown sprites, bars, animations, sounds, bearings of enemies and of the player's missiles and bullets
 	public static string Show()
 	{
 		Engine.StartPending();
@@ -143,7 +143,7 @@ public static class Game
 		Engine.soundsStarted.Clear();
 		Camera camera = Headset();
 		if (camera != null)
-			foreach (GameObject e in new[] { "PauseTargerEnemyShip", "MotherShipGenerators", "MotherShipMesh" }.SelectMany(GameObject.FindGameObjectsWithTag)) {
+			foreach (GameObject e in new[] { "PauseTargerEnemyShip", "MotherShipGenerators", "MotherShipMesh", "PauseTargetMissile", "PauseTargetFighterBullet" }.SelectMany(GameObject.FindGameObjectsWithTag)) {
 				Vector3 d = Quaternion.Inverse(camera.transform.rotation) * (e.transform.position - camera.transform.position);
 				double right = Math.Atan2(d.x, d.z) * Mathf.Rad2Deg, up = Math.Atan2(d.y, Math.Sqrt(d.x * d.x + d.z * d.z)) * Mathf.Rad2Deg;
 				s.AppendLine(string.Format(CultureInfo.InvariantCulture, "  target {0}: right {1:0.#}, up {2:0.#}, distance {3:0}", e.name, right, up, d.magnitude));
