@@ -172,7 +172,7 @@ public static class Scenes
 		UIs(arming, picked);
 		UIs(arming, "MaxClassImage");
 		for (int i = 0; i < 6; i++) UI(pickedCount[i], made[picked[i]]);
-		UIs(UI("FighterCostPanel", canvas));
+		UI("FighterCostPanel", canvas);
 		UIs(UI("WeaponsSidePanel", canvas), "WeaponsBoughtButton", "RFGPanelButton", "SFGPanelButton");
 		UIs(UI("RFGPanel", canvas), buy.Take(3).ToArray());
 		UIs(UI("SFGPanel", canvas), buy.Skip(3).ToArray());
