@@ -24,6 +24,7 @@ public class ToolTests : GameTest
 		Engine.Reset();
 		GameObject combined = new GameObject("Asteroids");
 		combined.AddComponent<MeshCombinerScript>();
+		combined.transform.position = new Vector3(5f, 0f, 0f);
 		for (int i = 0; i < 3; i++) {
 			var part = new GameObject("Part" + i);
 			part.AddComponent<MeshFilter>().mesh = new Mesh { vertices = new[] { Vector3.zero, Vector3.one } };
@@ -33,7 +34,7 @@ public class ToolTests : GameTest
 		Engine.Step();
 		Vector3[] vertices = combined.GetComponent<MeshFilter>().mesh.vertices;
 		Assert.Equal(6, vertices.Length);
-		Assert.Contains(new Vector3(21f, 1f, 1f), vertices);
+		Assert.Contains(new Vector3(16f, 1f, 1f), vertices);
 		Assert.True(combined.activeSelf);
 		Assert.All(Enumerable.Range(0, 3), i => Assert.False(combined.transform.GetChild(i).gameObject.activeSelf));
 		Assert.Equal(new Vector3(23f, -3.2f, -5.75f), combined.transform.localPosition);

@@ -11,10 +11,10 @@ public class MeshCombinerScript : MonoBehaviour
 	{
 
 		MeshFilter[] meshFilters = GetComponentsInChildren<MeshFilter>();
-		CombineInstance[] combine = new CombineInstance[meshFilters.Length];
-		for (var i = 0; i < meshFilters.Length; i++) {
-			combine[i].mesh = meshFilters[i].sharedMesh;
-			combine[i].transform = meshFilters[i].transform.localToWorldMatrix;
+		CombineInstance[] combine = new CombineInstance[meshFilters.Length - 1];
+		for (var i = 1; i < meshFilters.Length; i++) {
+			combine[i - 1].mesh = meshFilters[i].sharedMesh;
+			combine[i - 1].transform = transform.worldToLocalMatrix * meshFilters[i].transform.localToWorldMatrix;
 			meshFilters[i].gameObject.SetActive (false);
 		}
 		 
