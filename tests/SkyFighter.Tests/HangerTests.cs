@@ -177,13 +177,19 @@ public class HangerTests : GameTest
 	}
 
 	[Fact]
-	public void LeavingForTheBriefingRoomAndHangarButtonsLogEnter()
+	public void LeavingForTheBriefingRoomSavesTheFightersAndHangarButtonsLogEnter()
 	{
-		Veteran();
+		Veteran(money: 1000);
 		Start("HangerScene");
+		Gaze("RedButton", 2.5f);
+		Gaze("WeaponsButton", 2.5f);
+		Gaze("RFGPanelButton", 2.5f);
+		Gaze("RFGClass1BuyButton", 2.5f);
 		Gaze("MenuButton", 3f);
 		Assert.Contains("enter", Log);
 		Assert.Equal("BriefingRoomScene", Engine.SceneName);
+		Assert.Equal(4, CryptoPlayerPrefsX.GetIntArray("FighterColorATM")[0]);
+		Assert.Equal(1, CryptoPlayerPrefsX.GetIntArray("FighterWeaponInfo0")[0]);
 	}
 
 	[Fact]

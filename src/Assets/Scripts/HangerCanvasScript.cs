@@ -1526,6 +1526,7 @@ public class HangerCanvasScript : MonoBehaviour
 	void MenuButtonClick()
 	{
 		SoundClickTone1 ();
+		SaveFighterInfo();
 		Invoke("MenuBUttonClick1", 0.4f);
 	}
 
