@@ -166,5 +166,6 @@ namespace UnityEngine
 			if (Engine.Advance(c)) Engine.coroutines.Add(c);
 			return c;
 		}
+		public void StopAllCoroutines() { Engine.coroutines.RemoveAll(c => c.owner == this); }
 	}
 }

@@ -34,6 +34,11 @@ public class BriefingTests : GameTest
 		Assert.StartsWith("With heavy casualties", TextOf("Screen2Text"));
 		Gaze("BackButton", 3f);
 		Assert.True(Find("MissionPanel0").activeSelf);
+		// the two-part briefing left half-way does not run on into the next one
+		Gaze("EarthMission2Button", 3f);
+		Wait(30f);
+		Assert.StartsWith("Congratulations! Our base", TextOf("Screen2Text"));
+		Gaze("BackButton", 3f);
 		Gaze("BackButton", 3f);
 		Assert.Equal("StartMenu", Engine.SceneName);
 	}
@@ -71,6 +76,15 @@ public class BriefingTests : GameTest
 		Assert.Equal("MARS:  LEVEL 1", TextOf("Screen2Title"));
 		Assert.Equal(4, CryptoPlayerPrefs.GetInt("MissionsAvailable"));
 		Assert.Equal(5, CryptoPlayerPrefs.GetInt("MissionSelected"));
+
+		// bought before the free roam's briefing was seen: both open at once, and only the last one is typed
+		CryptoPlayerPrefs.SetInt("MissionsAvailable", 3);
+		CryptoPlayerPrefsX.SetBool("mission4First", false);
+		CryptoPlayerPrefsX.SetBool("mission4Second", false);
+		Engine.LoadScene("BriefingRoomScene");
+		Wait(20f);
+		Assert.Equal("MARS:  LEVEL 1", TextOf("Screen2Title"));
+		Assert.StartsWith("You're now in possession", TextOf("Screen2Text"));
 	}
 
 	[Fact]

@@ -318,7 +318,7 @@ public class MissionControlScript : MonoBehaviour {
             notHanger = true;
             VictoryText[0].text = CryptoPlayerPrefs.GetInt("TotalMoneyEarned").ToString("N", nfi);
             System.TimeSpan InGameTime = System.TimeSpan.FromSeconds(CryptoPlayerPrefs.GetInt("TimePlaying"));
-            VictoryText[1].text = string.Format("{0:D2}:{1:D2}:{2:D2}", InGameTime.Hours, InGameTime.Minutes, InGameTime.Seconds);
+            VictoryText[1].text = string.Format("{0:D2}:{1:D2}:{2:D2}", (int)InGameTime.TotalHours, InGameTime.Minutes, InGameTime.Seconds);
             VictoryText[2].text = CryptoPlayerPrefs.GetInt("AllShuttleDestroyed").ToString("N", nfi);
             VictoryText[3].text = CryptoPlayerPrefs.GetInt("AllFighterDestroyed").ToString("N", nfi);
             VictoryText[4].text = CryptoPlayerPrefs.GetInt("AllLCruiserDestroyed").ToString("N", nfi);
@@ -349,6 +349,8 @@ public class MissionControlScript : MonoBehaviour {
 
 	void TextErase(){
         CancelInvoke ("StartText");
+        ContinueTextBool = false;
+        UpdateContinueTexting = false;
         SoundBox.Stop();
         if (Typing)
         {
@@ -393,6 +395,7 @@ public class MissionControlScript : MonoBehaviour {
         SoundBox.clip = AllMissionSound[AllMissionSoundNr];
         SoundBox.Play();
         textComp.text = string.Empty;
+		StopAllCoroutines();
 		StartCoroutine(TypeText());
 	}
 
