@@ -69,6 +69,14 @@ public class PauseTests : MissionTest
 		Wait(0.5f);
 		Assert.True(missile.GetComponent<MissileScript>().Thrust);
 		Assert.True(missile.transform.position.z > missileAt.z);
+		// paused again later, it still goes at its 15 s of flight
+		Wait(5f);
+		PauseGesture();
+		Gaze("ResumeButton", 2.5f);
+		Wait(8.5f);
+		Assert.True(missile);
+		Wait(0.5f);
+		Assert.False(missile);
 	}
 
 	[Fact]

@@ -163,6 +163,7 @@ public class MissileScript : MonoBehaviour {
 			if (val < 0f)
 				val = 0f;			
 			Invoke ("ThrustOn", val);		
+			Invoke ("SelfDestroy", 15f - Timer);
 		}
 
 		if (AntiGravityInvoking) 
@@ -171,6 +172,7 @@ public class MissileScript : MonoBehaviour {
 			if (val < 0f)
 				val = 0f;			
 			Invoke ("AntiGravity", val);		
+			Invoke ("SelfDestroy", 14f - Timer);
 		}
 
 		if (!ThrustInvoking && !AntiGravityInvoking) 
@@ -180,6 +182,8 @@ public class MissileScript : MonoBehaviour {
 				val = 0f;
 			Invoke ("SelfDestroy", val);
 		}
+		ThrustInvoking = false;
+		AntiGravityInvoking = false;
 	}
 
 }
