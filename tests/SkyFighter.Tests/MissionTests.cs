@@ -102,7 +102,7 @@ public class MissionTests : MissionTest
 		Wait(2f);
 		Assert.Equal("MissionCompletedSprite", SpriteOf("EndMenuTitle"));
 		Assert.Equal("800 Cr.", TextOf("EnemiesDestroyedText"));
-		Assert.Equal("1000 Cr.", TextOf("MissionCompleteText"));
+		Assert.Equal("2000 Cr.", TextOf("MissionCompleteText"));
 		Assert.Equal("2800 Cr.", TextOf("TotalText"));
 		Assert.Equal(2800, CryptoPlayerPrefs.GetInt("Money"));
 		Assert.Equal(1, CryptoPlayerPrefs.GetInt("MissionsAvailable"));

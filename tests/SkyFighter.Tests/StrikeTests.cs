@@ -18,6 +18,15 @@ public class StrikeTests : MissionTest
 		Wait(2f);
 		Assert.Equal("MissionCompletedSprite", SpriteOf("EndMenuTitle"));
 		Assert.True(CryptoPlayerPrefsX.GetBool("Mission11Completed"));
+
+		// Earth 5: the player downs the first battleship and leaves before the second is down: one bonus
+		Mission(15, 4);
+		Wait(21f);
+		Kill(Ships.Single(s => s.EnemyType == 4));
+		Wait(0.1f);
+		PauseGesture();
+		Gaze("ExitButton", 3f);
+		Assert.Equal(25000, CryptoPlayerPrefs.GetInt("Money"));
 	}
 
 	// holds the fighter in place, aimed at the target, for that long

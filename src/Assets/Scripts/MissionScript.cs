@@ -1921,7 +1921,7 @@ public class MissionScript : MonoBehaviour {
 				EnemiesDestroyedText.GetComponent<Text> ().text = (ShuttleDestroyed * 100).ToString () + " Cr.";
 				missionMoney = ShuttleDestroyed * 100;
 				if (MissionCompleted) {
-					MissionCompleteText.GetComponent<Text> ().text = "1000 Cr.";
+					MissionCompleteText.GetComponent<Text> ().text = "2000 Cr.";
 					missionMoney += 2000;
 				}
 				TotalText.GetComponent<Text> ().text = missionMoney.ToString () + " Cr.";
@@ -1930,7 +1930,7 @@ public class MissionScript : MonoBehaviour {
 				EnemiesDestroyedText.GetComponent<Text> ().text = (FighterDestroyed * 150).ToString () + " Cr.";
 				missionMoney = FighterDestroyed * 150;
 				if (MissionCompleted) {
-					MissionCompleteText.GetComponent<Text> ().text = "2000 Cr.";
+					MissionCompleteText.GetComponent<Text> ().text = "3000 Cr.";
 					missionMoney += 3000;
 				}
 				TotalText.GetComponent<Text> ().text = missionMoney.ToString () + " Cr.";
@@ -1939,7 +1939,7 @@ public class MissionScript : MonoBehaviour {
 				EnemiesDestroyedText.GetComponent<Text> ().text = (FighterDestroyed * 150 + LCruiserDestroyed * 400).ToString () + " Cr.";
 				missionMoney = FighterDestroyed * 150 + LCruiserDestroyed * 400;
 				if (MissionCompleted) {
-					MissionCompleteText.GetComponent<Text> ().text = "3000 Cr.";
+					MissionCompleteText.GetComponent<Text> ().text = "4000 Cr.";
 					missionMoney += 4000;
 				}
 				TotalText.GetComponent<Text> ().text = missionMoney.ToString () + " Cr.";
@@ -1987,7 +1987,7 @@ public class MissionScript : MonoBehaviour {
 				EnemiesDestroyedText.GetComponent<Text> ().text = (FighterDestroyed * 600 + LCruiserDestroyed * 1000 + HCruiserDestroyed * 2000).ToString () + " Cr.";
 				missionMoney = FighterDestroyed * 600 + LCruiserDestroyed * 1000 + HCruiserDestroyed * 2000;
 				if (MissionCompleted) {
-					MissionCompleteText.GetComponent<Text> ().text = "15000 Cr.";
+					MissionCompleteText.GetComponent<Text> ().text = "25000 Cr.";
 					missionMoney += 25000;
 				}
 				TotalText.GetComponent<Text> ().text = missionMoney.ToString () + " Cr.";
@@ -1996,7 +1996,7 @@ public class MissionScript : MonoBehaviour {
 				EnemiesDestroyedText.GetComponent<Text> ().text = (FighterDestroyed * 600 + ShuttleDestroyed * 400 + HCruiserDestroyed * 2000).ToString () + " Cr.";
 				missionMoney = FighterDestroyed * 600 + ShuttleDestroyed * 400 + HCruiserDestroyed * 2000;
 				if (MissionCompleted) {
-					MissionCompleteText.GetComponent<Text> ().text = "20000 Cr.";
+					MissionCompleteText.GetComponent<Text> ().text = "30000 Cr.";
 					missionMoney += 30000;
 				}
 				TotalText.GetComponent<Text> ().text = missionMoney.ToString () + " Cr.";
@@ -2006,9 +2006,10 @@ public class MissionScript : MonoBehaviour {
 				missionMoney = FighterDestroyed * 600 + ShuttleDestroyed * 400;
 				if (RocketForBattleShip == false && BattleShipDestroyed != 0) {
 					missionMoney += 10000;
+					BattleshipMoney += 10000;
 				}
 				if (MissionCompleted) {
-					MissionCompleteText.GetComponent<Text> ().text = "25000 Cr.";
+					MissionCompleteText.GetComponent<Text> ().text = (BattleshipMoney + 35000).ToString () + " Cr.";
 					missionMoney += 35000;
 				}
 				TotalText.GetComponent<Text> ().text = missionMoney.ToString () + " Cr.";
@@ -2024,7 +2025,7 @@ public class MissionScript : MonoBehaviour {
 				missionMoney = FighterDestroyed * 1200 + ShuttleDestroyed * 1000;		
 				if (RocketForBattleShip == false && BattleShipDestroyed != 0) {
 					missionMoney += 15000;
-					BattleshipMoney += 25000;
+					BattleshipMoney += 15000;
 				}
 				if (MissionCompleted) {
 					MissionCompleteText.GetComponent<Text> ().text = (BattleshipMoney + 35000).ToString () + " Cr.";
@@ -2053,7 +2054,7 @@ public class MissionScript : MonoBehaviour {
 					missionMoney += 25000;
 					BattleshipMoney += 25000;
 				}
-				if(RocketForBattleShip2 == false && BattleShipDestroyed != 0){
+				if(RocketForBattleShip2 == false && BattleShipDestroyed == 2){
 					missionMoney += 25000;
 					BattleshipMoney += 25000;
 				}
