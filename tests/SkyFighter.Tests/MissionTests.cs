@@ -70,6 +70,16 @@ public class MissionTests : MissionTest
 		Assert.True(Played("GunShotSource0") && Played("GunShotSource1"));
 		Wait(0.6f);
 		Assert.DoesNotContain(Engine.SceneObjects(), g => g.name == "HitEffect(Clone)");
+
+		// only the second gun armed: it fires at its own rate while aimed, and stops when the aim leaves
+		Mission(1, 0, 6, 0);
+		Wait(1.1f);
+		target = Ships[0];
+		for (int i = 0; i < 50; i++) { Aim(target.transform.position); Engine.Step(); }
+		Assert.InRange(GameObject.FindGameObjectsWithTag("PauseTargetFighterBullet").Length, 1, 2);
+		Aim(-target.transform.position);
+		Wait(4f);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("PauseTargetFighterBullet"));
 	}
 
 	[Fact]

@@ -49,6 +49,7 @@ public class FighterBulletScript : MonoBehaviour
 				GameObject HitEffectStart = Instantiate (HitEffect, Hit.point, Quaternion.identity)as GameObject;
 				HitEffectStart.transform.parent = Hit.transform;
 					Destroy();
+					break;
 			}
 		}
 

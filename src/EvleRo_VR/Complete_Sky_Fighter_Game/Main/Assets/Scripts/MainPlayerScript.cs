@@ -10,6 +10,7 @@ using OmniVirt;
 public class MainPlayerScript : MonoBehaviour {
 
 	public VRAd vrAd;
+	bool AdShown;
 	
 	public GameObject[] GunHolder;
 	public AudioSource[] GunShotSource;
@@ -204,7 +205,6 @@ public class MainPlayerScript : MonoBehaviour {
         PlayerAlive = true;
         GazeTimer = PlayerPrefs.GetFloat("GazeTimer");
 		
-		SortingEnemies ();
 		InvokeRepeating ("SortingEnemies", 1f, 1f);
 		CanDestroyMotherShip = false;
 		GeneratorsDestroyed = 0;
@@ -275,6 +275,8 @@ public class MainPlayerScript : MonoBehaviour {
 		MainPlayerSpeed = MainPlayerSpeedSelect [FighterSelected] * 20f;
 		MainPlayerHealth = MainPlayerHealthSelect [FighterSelected] * MainPlayerHealthSelect [FighterSelected] * 10000f;
 		MainPlayerHealthCurrent = MainPlayerHealth;
+		LastDamage = MainPlayerHealth;
+		SortingEnemies ();
 
 		GameObject CurrentFighter = Instantiate (MainFighterAll[FighterSelected]) as GameObject;
 		CurrentFighter.transform.position = MainFighter.transform.position;
@@ -784,10 +786,10 @@ public class MainPlayerScript : MonoBehaviour {
 			
 
 			
-			if (TestBool && !IsInvoking("Shooting0") && !PauseMenuOn && PlayerAlive ) {
+			if (TestBool && !PauseMenuOn && PlayerAlive ) {
 
 				for(int i=0;i<FighterSelectedInfo.Length; i++){
-					if(FighterSelectedInfo[i]<6){
+					if(FighterSelectedInfo[i]<6 && !IsInvoking("Shooting"+i.ToString())){
 						if(i ==0 || i ==1){
 							InvokeRepeating("Shooting"+i.ToString(), 0.1f, WeaponSelected[FighterSelectedInfo[i]].y);
 						}
@@ -804,7 +806,7 @@ public class MainPlayerScript : MonoBehaviour {
 				}
 				}
 
-				if (TestBool == false && IsInvoking("Shooting0") && PlayerAlive) {	
+				if (TestBool == false && PlayerAlive) {	
 				
 				for(int i=0;i<FighterSelectedInfo.Length; i++){
 					if(FighterSelectedInfo[i]<6){
@@ -1091,7 +1093,7 @@ public class MainPlayerScript : MonoBehaviour {
 		}
 
 
-		MainPlayerHealthCurrent -= BulletDamage;
+		MainPlayerHealthCurrent = Mathf.Max(MainPlayerHealthCurrent - BulletDamage, 0);
 
 		float posx = -13.5f + (MainPlayerHealthCurrent/MainPlayerHealth)*28.5f;
 
@@ -1436,6 +1438,7 @@ public class MainPlayerScript : MonoBehaviour {
 		missionScript.GameOver ();
 	}
 	void ExitButtonClick1 () {
+		AdShown = true;
 		vrAd.Show (true);
 	}
 
@@ -1451,7 +1454,7 @@ public class MainPlayerScript : MonoBehaviour {
 
 	private void OnAdStatusChanged() {
 
-		if (vrAd.IsFailed())
+		if (vrAd.IsFailed() && AdShown)
 		{
 			Application.LoadLevel("BriefingRoomScene");
 		}
