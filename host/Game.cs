@@ -47,7 +47,11 @@ public static class Game
 		if (p.Length == 0) return;
 		try {
 			switch (p[0]) {
-				case "gaze": Gaze(p[1], p.Length > 2 ? Number(p[2]) : 2f); break;
+				case "gaze":
+					// a name may hold spaces (the cruisers' aim boxes): the seconds are the last word
+					float seconds = 2f;
+					bool timed = p.Length > 2 && float.TryParse(p[p.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds);
+					Gaze(p.Length > 1 ? string.Join(" ", p, 1, p.Length - (timed ? 2 : 1)) : p[1], timed ? seconds : 2f); break;
 				case "look": Look(Number(p[1]), Number(p[2]), Number(p[3])); break;
 				case "key": Key(p[1]); break;
 				case "wait": Engine.Run(Number(p[1])); break;

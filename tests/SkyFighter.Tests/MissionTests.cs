@@ -97,6 +97,11 @@ public class MissionTests : MissionTest
 		Wait(4f);
 		Assert.NotNull(Find("EndGamePanel"));
 		Assert.Equal(Ms.EndGameClip[1], Ms.EndGameWords.clip);
+		// the player types the name the radar shows, two words and the seconds
+		float now = Time.time;
+		Game.Command("gaze Light Cruiser 1");
+		Assert.Equal(now + 1f, Time.time, 2);
+		Assert.DoesNotContain("nothing to gaze at: Light Cruiser", Log);
 	}
 
 	[Fact]
