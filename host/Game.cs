@@ -48,10 +48,12 @@ public static class Game
 		try {
 			switch (p[0]) {
 				case "gaze":
-					// a name may hold spaces (the cruisers' aim boxes): the seconds are the last word
+					// a name may hold spaces (the cruisers' aim boxes); the seconds, when given, are the last word
 					float seconds = 2f;
 					bool timed = p.Length > 2 && float.TryParse(p[p.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds);
-					Gaze(p.Length > 1 ? string.Join(" ", p, 1, p.Length - (timed ? 2 : 1)) : p[1], timed ? seconds : 2f); break;
+					string name = p[1];
+					for (int i = 2; i < p.Length - (timed ? 1 : 0); i++) name += " " + p[i];
+					Gaze(name, timed ? seconds : 2f); break;
 				case "look": Look(Number(p[1]), Number(p[2]), Number(p[3])); break;
 				case "key": Key(p[1]); break;
 				case "wait": Engine.Run(Number(p[1])); break;

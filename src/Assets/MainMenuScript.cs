@@ -158,7 +158,7 @@ public class MainMenuScript : MonoBehaviour {
 		PlayerPrefs.DeleteAll ();
 
 		PlayerPrefs.SetFloat ("GazeTimer", GazeTimer);
-		PlayerPrefs.SetFloat ("AmbientVol", Mathf.Max(AmbientVol, 0.01f));
+		PlayerPrefs.SetFloat ("AmbientVol", Mathf.Clamp(AmbientVol, 0.01f, 1f));
 
 
 	}

@@ -1093,7 +1093,7 @@ public class MainPlayerScript : MonoBehaviour {
 		}
 
 
-		MainPlayerHealthCurrent = Mathf.Max(MainPlayerHealthCurrent - BulletDamage, 0);
+		MainPlayerHealthCurrent = Mathf.Clamp(MainPlayerHealthCurrent - BulletDamage, 0f, MainPlayerHealth);
 
 		float posx = -13.5f + (MainPlayerHealthCurrent/MainPlayerHealth)*28.5f;
 
