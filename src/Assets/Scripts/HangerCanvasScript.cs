@@ -899,7 +899,7 @@ public class HangerCanvasScript : MonoBehaviour
 					CryptoPlayerPrefs.SetInt ("FighterSelected", targetXPos/7);
 					CryptoPlayerPrefsX.SetBool ("FighterSelected1", true);
 					PlayerPrefs.SetFloat ("AmbientTime", Ambient.time);
-					MenuBUttonClick1();
+					MenuButtonClick1();
 				}
 
 				if (missions == 7 && CryptoPlayerPrefsX.GetBool ("Mission7Completed") == true && targetXPos/7 == 2)
@@ -907,7 +907,7 @@ public class HangerCanvasScript : MonoBehaviour
 					CryptoPlayerPrefs.SetInt ("FighterSelected", targetXPos/7);
 					CryptoPlayerPrefsX.SetBool ("FighterSelected1", true);
 					PlayerPrefs.SetFloat ("AmbientTime", Ambient.time);
-					MenuBUttonClick1();
+					MenuButtonClick1();
 				}
 
 				if (missions == 11 && CryptoPlayerPrefsX.GetBool ("Mission11Completed") == true && targetXPos/7 == 3)
@@ -915,7 +915,7 @@ public class HangerCanvasScript : MonoBehaviour
 					CryptoPlayerPrefs.SetInt ("FighterSelected", targetXPos/7);
 					CryptoPlayerPrefsX.SetBool ("FighterSelected1", true);
 					PlayerPrefs.SetFloat ("AmbientTime", Ambient.time);
-					MenuBUttonClick1();
+					MenuButtonClick1();
 				}
 
 				if (missions == 14 && CryptoPlayerPrefsX.GetBool ("Mission14Completed") == true && targetXPos/7 == 4)
@@ -923,7 +923,7 @@ public class HangerCanvasScript : MonoBehaviour
 					CryptoPlayerPrefs.SetInt ("FighterSelected", targetXPos/7);
 					CryptoPlayerPrefsX.SetBool ("FighterSelected1", true);
 					PlayerPrefs.SetFloat ("AmbientTime", Ambient.time);
-					MenuBUttonClick1();
+					MenuButtonClick1();
 				}
 			}
 			else
@@ -1527,10 +1527,10 @@ public class HangerCanvasScript : MonoBehaviour
 	{
 		SoundClickTone1 ();
 		SaveFighterInfo();
-		Invoke("MenuBUttonClick1", 0.4f);
+		Invoke("MenuButtonClick1", 0.4f);
 	}
 
-	void MenuBUttonClick1()
+	void MenuButtonClick1()
 	{
 		Application.LoadLevel ("BriefingRoomScene");
 	}

@@ -33,7 +33,7 @@ public class MissionControlScript : MonoBehaviour {
     bool gazedAt;
     public float GazeTimer;
 
-    bool CancelTryping = false;
+    bool CancelTyping = false;
     bool Typing = false;
 	public bool ContinueTextBool;
     public GameObject LeftCanvas;
@@ -83,7 +83,7 @@ public class MissionControlScript : MonoBehaviour {
         MissionsAvailable = CryptoPlayerPrefs.GetInt("MissionsAvailable");
 
         FirstTimePlaying = CryptoPlayerPrefsX.GetBool("FirstTime");
-        CancelTryping = false;
+        CancelTyping = false;
         ContinueTextBool = false;
         GazeTimer = PlayerPrefs.GetFloat("GazeTimer");
 
@@ -354,7 +354,7 @@ public class MissionControlScript : MonoBehaviour {
         SoundBox.Stop();
         if (Typing)
         {
-            CancelTryping = true;
+            CancelTyping = true;
         }
         for (int i = 0; i < MissionPanel.Length; i++)
         {
@@ -406,10 +406,10 @@ public class MissionControlScript : MonoBehaviour {
             textComp.text += letter;
             yield return 0;
             yield return new WaitForSeconds(letterPause);
-            if (textComp.text.Length == message.Length || CancelTryping == true) 
+            if (textComp.text.Length == message.Length || CancelTyping == true) 
             {
                 Typing = false;
-                if (ContinueTextBool == true && CancelTryping == false)
+                if (ContinueTextBool == true && CancelTyping == false)
                 {
                     AllMissionSoundNr += 1;
                     MessageNr += 1;
@@ -425,7 +425,7 @@ public class MissionControlScript : MonoBehaviour {
                     
 
                 }
-                CancelTryping = false;
+                CancelTyping = false;
                 yield break;
             }
 		}
