@@ -116,7 +116,7 @@ public class MainPlayerScript : MonoBehaviour {
     bool PlayerAlive;
     public bool CanPause;
 
-	float anotherRealdist;
+	float gunAimDistance;
 
 
     /// <summary>
@@ -293,8 +293,8 @@ public class MainPlayerScript : MonoBehaviour {
 		}
 
 		MainFighterGun = GameObject.FindGameObjectsWithTag ("MainFighterGun");
-		IComparer myrevisedComparer = new MainFighterGunSorter();
-		Array.Sort(MainFighterGun, myrevisedComparer);
+		IComparer gunSorter = new MainFighterGunSorter();
+		Array.Sort(MainFighterGun, gunSorter);
 
 		for(int i=0; i< MainFighterGun.Length; i++){
 			GunHolder[i].transform.position = MainFighterGun [i].transform.position;
@@ -440,9 +440,9 @@ public class MainPlayerScript : MonoBehaviour {
             MainPointer.transform.localEulerAngles = localeuler;
 
 
-			anotherRealdist = realdist;
-			if (anotherRealdist < 150) {
-								anotherRealdist = 150;
+			gunAimDistance = realdist;
+			if (gunAimDistance < 150) {
+								gunAimDistance = 150;
 						}
 
 
@@ -491,9 +491,9 @@ public class MainPlayerScript : MonoBehaviour {
 			float tempYRot = YRotation;
 			float tempZRot = ZRotation;
 
-			XRotation += 6 * Mathf.Sin((MainCamera.transform.localEulerAngles.x - CamRot.eulerAngles.x) * 0.017453292f);
-			YRotation += 6 * Mathf.Sin((MainCamera.transform.localEulerAngles.y - CamRot.eulerAngles.y) * 0.017453292f);
-			ZRotation += 40 * Mathf.Sin((MainCamera.transform.localEulerAngles.z - CamRot.eulerAngles.z) * 0.017453292f);
+			XRotation += 6 * Mathf.Sin((MainCamera.transform.localEulerAngles.x - CamRot.eulerAngles.x) * Mathf.Deg2Rad);
+			YRotation += 6 * Mathf.Sin((MainCamera.transform.localEulerAngles.y - CamRot.eulerAngles.y) * Mathf.Deg2Rad);
+			ZRotation += 40 * Mathf.Sin((MainCamera.transform.localEulerAngles.z - CamRot.eulerAngles.z) * Mathf.Deg2Rad);
 
 
 		if(tempYRot-YRotation > 5*(0.2f/MainPlayerMobility) && !PauseLookLeft){
@@ -716,14 +716,14 @@ public class MainPlayerScript : MonoBehaviour {
 		}
 //////////AUTOTARGET
 
-			bool TestBool = false;
+			bool enemyInSight = false;
 			for (int i=0; i<AutoFireBoxColliders.Length; i++) {
 
 				if(AutoFireBoxColliders[i] && PlayerAlive && !LockingMissile){
 					RaycastHit hit;
 					
 					if (AutoFireBoxColliders[i].Raycast (new Ray (MainFighter.transform.TransformPoint (0, 0, -20), MainFighter.transform.forward), out hit, 600)) {
-						TestBool = true;
+						enemyInSight = true;
 						GameObject hitObject = hit.transform.gameObject;
 						EnemyAutoFireBoxFollowScript AutoFireBoxFollowScript = hitObject.GetComponent (typeof(EnemyAutoFireBoxFollowScript)) as EnemyAutoFireBoxFollowScript;
 						if (AutoFireBoxFollowScript != null) {
@@ -779,14 +779,14 @@ public class MainPlayerScript : MonoBehaviour {
 
 				EnemyLocatorTarget.transform.position = ((AutoFireBoxLight.transform.position - MainCamera.transform.position).normalized * 6.8f) + MainCamera.transform.position;
 				EnemyLocatorTarget.transform.LookAt (MainCamera.transform.position);
-				Vector3 localEnemuler = EnemyLocatorTarget.transform.localEulerAngles;
-				localEnemuler.z = 0f;
-				EnemyLocatorTarget.transform.localEulerAngles = localEnemuler;
+				Vector3 localeulerTarget = EnemyLocatorTarget.transform.localEulerAngles;
+				localeulerTarget.z = 0f;
+				EnemyLocatorTarget.transform.localEulerAngles = localeulerTarget;
 			}
 			
 
 			
-			if (TestBool && !PauseMenuOn && PlayerAlive ) {
+			if (enemyInSight && !PauseMenuOn && PlayerAlive ) {
 
 				for(int i=0;i<FighterSelectedInfo.Length; i++){
 					if(FighterSelectedInfo[i]<6 && !IsInvoking("Shooting"+i.ToString())){
@@ -806,7 +806,7 @@ public class MainPlayerScript : MonoBehaviour {
 				}
 				}
 
-				if (TestBool == false && PlayerAlive) {	
+				if (enemyInSight == false && PlayerAlive) {	
 				
 				for(int i=0;i<FighterSelectedInfo.Length; i++){
 					if(FighterSelectedInfo[i]<6){
@@ -830,15 +830,15 @@ public class MainPlayerScript : MonoBehaviour {
 	void Shooting0(){
 		
 		
-		Vector3 relativePos = FighterBody.transform.TransformPoint (0, 0, anotherRealdist) - MainFighterGun [0].transform.position;
+		Vector3 relativePos = FighterBody.transform.TransformPoint (0, 0, gunAimDistance) - MainFighterGun [0].transform.position;
 		Quaternion rotation = Quaternion.LookRotation (relativePos);
 		MainFighterGun [0].transform.rotation = rotation;
 		
-		Rigidbody test = Instantiate (FighterBullet [FighterSelectedInfo [0]], MainFighterGun [0].transform.position, MainFighterGun [0].transform.rotation) as Rigidbody;
-		test.velocity = MainFighterGun [0].transform.forward * WeaponSelected [FighterSelectedInfo [0]].z * 300f;
-		int thisFire = (int)WeaponSelected [FighterSelectedInfo [0]].x;
-		FighterBulletScript FighterBulletDamageScript = test.GetComponent (typeof(FighterBulletScript)) as FighterBulletScript;
-		FighterBulletDamageScript.BulletInfo (thisFire);
+		Rigidbody Bullet = Instantiate (FighterBullet [FighterSelectedInfo [0]], MainFighterGun [0].transform.position, MainFighterGun [0].transform.rotation) as Rigidbody;
+		Bullet.velocity = MainFighterGun [0].transform.forward * WeaponSelected [FighterSelectedInfo [0]].z * 300f;
+		int bulletDamage = (int)WeaponSelected [FighterSelectedInfo [0]].x;
+		FighterBulletScript FighterBulletDamageScript = Bullet.GetComponent (typeof(FighterBulletScript)) as FighterBulletScript;
+		FighterBulletDamageScript.BulletInfo (bulletDamage);
 		int gunshotClip = UnityEngine.Random.Range (0, 2);
 		if(FighterSelectedInfo [0] >= 3)
 		{
@@ -852,15 +852,15 @@ public class MainPlayerScript : MonoBehaviour {
 	void Shooting1(){
 		
 		
-		Vector3 relativePos = FighterBody.transform.TransformPoint (0, 0, anotherRealdist) - MainFighterGun [1].transform.position;
+		Vector3 relativePos = FighterBody.transform.TransformPoint (0, 0, gunAimDistance) - MainFighterGun [1].transform.position;
 		Quaternion rotation = Quaternion.LookRotation (relativePos);
 		MainFighterGun [1].transform.rotation = rotation;
 		
-		Rigidbody test = Instantiate (FighterBullet [FighterSelectedInfo [1]], MainFighterGun [1].transform.position, MainFighterGun [1].transform.rotation) as Rigidbody;
-		test.velocity = MainFighterGun [1].transform.forward * WeaponSelected [FighterSelectedInfo [1]].z * 300f;
-		int thisFire = (int)WeaponSelected [FighterSelectedInfo [1]].x;
-		FighterBulletScript FighterBulletDamageScript = test.GetComponent (typeof(FighterBulletScript)) as FighterBulletScript;
-		FighterBulletDamageScript.BulletInfo (thisFire);
+		Rigidbody Bullet = Instantiate (FighterBullet [FighterSelectedInfo [1]], MainFighterGun [1].transform.position, MainFighterGun [1].transform.rotation) as Rigidbody;
+		Bullet.velocity = MainFighterGun [1].transform.forward * WeaponSelected [FighterSelectedInfo [1]].z * 300f;
+		int bulletDamage = (int)WeaponSelected [FighterSelectedInfo [1]].x;
+		FighterBulletScript FighterBulletDamageScript = Bullet.GetComponent (typeof(FighterBulletScript)) as FighterBulletScript;
+		FighterBulletDamageScript.BulletInfo (bulletDamage);
 		int gunshotClip = UnityEngine.Random.Range (0, 2);
 		if(FighterSelectedInfo [1] >= 3)
 		{
@@ -874,15 +874,15 @@ public class MainPlayerScript : MonoBehaviour {
 	void Shooting2(){
 		
 		
-		Vector3 relativePos = FighterBody.transform.TransformPoint (0, 0, anotherRealdist) - MainFighterGun [2].transform.position;
+		Vector3 relativePos = FighterBody.transform.TransformPoint (0, 0, gunAimDistance) - MainFighterGun [2].transform.position;
 		Quaternion rotation = Quaternion.LookRotation (relativePos);
 		MainFighterGun [2].transform.rotation = rotation;
 		
-		Rigidbody test = Instantiate (FighterBullet [FighterSelectedInfo [2]], MainFighterGun [2].transform.position, MainFighterGun [2].transform.rotation) as Rigidbody;
-		test.velocity = MainFighterGun [2].transform.forward * WeaponSelected [FighterSelectedInfo [2]].z * 300f;
-		int thisFire = (int)WeaponSelected [FighterSelectedInfo [2]].x;
-		FighterBulletScript FighterBulletDamageScript = test.GetComponent (typeof(FighterBulletScript)) as FighterBulletScript;
-		FighterBulletDamageScript.BulletInfo (thisFire);
+		Rigidbody Bullet = Instantiate (FighterBullet [FighterSelectedInfo [2]], MainFighterGun [2].transform.position, MainFighterGun [2].transform.rotation) as Rigidbody;
+		Bullet.velocity = MainFighterGun [2].transform.forward * WeaponSelected [FighterSelectedInfo [2]].z * 300f;
+		int bulletDamage = (int)WeaponSelected [FighterSelectedInfo [2]].x;
+		FighterBulletScript FighterBulletDamageScript = Bullet.GetComponent (typeof(FighterBulletScript)) as FighterBulletScript;
+		FighterBulletDamageScript.BulletInfo (bulletDamage);
 		int gunshotClip = UnityEngine.Random.Range (0, 2);
 		if(FighterSelectedInfo [2] >= 3)
 		{
@@ -896,15 +896,15 @@ public class MainPlayerScript : MonoBehaviour {
 	void Shooting3(){
 		
 		
-		Vector3 relativePos = FighterBody.transform.TransformPoint (0, 0, anotherRealdist) - MainFighterGun [3].transform.position;
+		Vector3 relativePos = FighterBody.transform.TransformPoint (0, 0, gunAimDistance) - MainFighterGun [3].transform.position;
 		Quaternion rotation = Quaternion.LookRotation (relativePos);
 		MainFighterGun [3].transform.rotation = rotation;
 		
-		Rigidbody test = Instantiate (FighterBullet [FighterSelectedInfo [3]], MainFighterGun [3].transform.position, MainFighterGun [3].transform.rotation) as Rigidbody;
-		test.velocity = MainFighterGun [3].transform.forward * WeaponSelected [FighterSelectedInfo [3]].z * 300f;
-		int thisFire = (int)WeaponSelected [FighterSelectedInfo [3]].x;
-		FighterBulletScript FighterBulletDamageScript = test.GetComponent (typeof(FighterBulletScript)) as FighterBulletScript;
-		FighterBulletDamageScript.BulletInfo (thisFire);
+		Rigidbody Bullet = Instantiate (FighterBullet [FighterSelectedInfo [3]], MainFighterGun [3].transform.position, MainFighterGun [3].transform.rotation) as Rigidbody;
+		Bullet.velocity = MainFighterGun [3].transform.forward * WeaponSelected [FighterSelectedInfo [3]].z * 300f;
+		int bulletDamage = (int)WeaponSelected [FighterSelectedInfo [3]].x;
+		FighterBulletScript FighterBulletDamageScript = Bullet.GetComponent (typeof(FighterBulletScript)) as FighterBulletScript;
+		FighterBulletDamageScript.BulletInfo (bulletDamage);
 		int gunshotClip = UnityEngine.Random.Range (0, 2);
 		if(FighterSelectedInfo [3] >= 3)
 		{
@@ -918,15 +918,15 @@ public class MainPlayerScript : MonoBehaviour {
 	void Shooting4(){
 		
 		
-		Vector3 relativePos = FighterBody.transform.TransformPoint (0, 0, anotherRealdist) - MainFighterGun [4].transform.position;
+		Vector3 relativePos = FighterBody.transform.TransformPoint (0, 0, gunAimDistance) - MainFighterGun [4].transform.position;
 		Quaternion rotation = Quaternion.LookRotation (relativePos);
 		MainFighterGun [4].transform.rotation = rotation;
 		
-		Rigidbody test = Instantiate (FighterBullet [FighterSelectedInfo [4]], MainFighterGun [4].transform.position, MainFighterGun [4].transform.rotation) as Rigidbody;
-		test.velocity = MainFighterGun [4].transform.forward * WeaponSelected [FighterSelectedInfo [4]].z * 300f;
-		int thisFire = (int)WeaponSelected [FighterSelectedInfo [4]].x;
-		FighterBulletScript FighterBulletDamageScript = test.GetComponent (typeof(FighterBulletScript)) as FighterBulletScript;
-		FighterBulletDamageScript.BulletInfo (thisFire);
+		Rigidbody Bullet = Instantiate (FighterBullet [FighterSelectedInfo [4]], MainFighterGun [4].transform.position, MainFighterGun [4].transform.rotation) as Rigidbody;
+		Bullet.velocity = MainFighterGun [4].transform.forward * WeaponSelected [FighterSelectedInfo [4]].z * 300f;
+		int bulletDamage = (int)WeaponSelected [FighterSelectedInfo [4]].x;
+		FighterBulletScript FighterBulletDamageScript = Bullet.GetComponent (typeof(FighterBulletScript)) as FighterBulletScript;
+		FighterBulletDamageScript.BulletInfo (bulletDamage);
 		int gunshotClip = UnityEngine.Random.Range (0, 2);
 		if(FighterSelectedInfo [4] >= 3)
 		{
@@ -940,15 +940,15 @@ public class MainPlayerScript : MonoBehaviour {
 	void Shooting5(){
 		
 		
-		Vector3 relativePos = FighterBody.transform.TransformPoint (0, 0, anotherRealdist) - MainFighterGun [5].transform.position;
+		Vector3 relativePos = FighterBody.transform.TransformPoint (0, 0, gunAimDistance) - MainFighterGun [5].transform.position;
 		Quaternion rotation = Quaternion.LookRotation (relativePos);
 		MainFighterGun [5].transform.rotation = rotation;
 		
-		Rigidbody test = Instantiate (FighterBullet [FighterSelectedInfo [5]], MainFighterGun [5].transform.position, MainFighterGun [5].transform.rotation) as Rigidbody;
-		test.velocity = MainFighterGun [5].transform.forward * WeaponSelected [FighterSelectedInfo [5]].z * 300f;
-		int thisFire = (int)WeaponSelected [FighterSelectedInfo [5]].x;
-		FighterBulletScript FighterBulletDamageScript = test.GetComponent (typeof(FighterBulletScript)) as FighterBulletScript;
-		FighterBulletDamageScript.BulletInfo (thisFire);
+		Rigidbody Bullet = Instantiate (FighterBullet [FighterSelectedInfo [5]], MainFighterGun [5].transform.position, MainFighterGun [5].transform.rotation) as Rigidbody;
+		Bullet.velocity = MainFighterGun [5].transform.forward * WeaponSelected [FighterSelectedInfo [5]].z * 300f;
+		int bulletDamage = (int)WeaponSelected [FighterSelectedInfo [5]].x;
+		FighterBulletScript FighterBulletDamageScript = Bullet.GetComponent (typeof(FighterBulletScript)) as FighterBulletScript;
+		FighterBulletDamageScript.BulletInfo (bulletDamage);
 		int gunshotClip = UnityEngine.Random.Range (0, 2);
 		if(FighterSelectedInfo [5] >= 3)
 		{
@@ -962,15 +962,15 @@ public class MainPlayerScript : MonoBehaviour {
 	void Shooting6(){
 		
 		
-		Vector3 relativePos = FighterBody.transform.TransformPoint (0, 0, anotherRealdist) - MainFighterGun [6].transform.position;
+		Vector3 relativePos = FighterBody.transform.TransformPoint (0, 0, gunAimDistance) - MainFighterGun [6].transform.position;
 		Quaternion rotation = Quaternion.LookRotation (relativePos);
 		MainFighterGun [6].transform.rotation = rotation;
 		
-		Rigidbody test = Instantiate (FighterBullet [FighterSelectedInfo [6]], MainFighterGun [6].transform.position, MainFighterGun [6].transform.rotation) as Rigidbody;
-		test.velocity = MainFighterGun [6].transform.forward * WeaponSelected [FighterSelectedInfo [6]].z * 300f;
-		int thisFire = (int)WeaponSelected [FighterSelectedInfo [6]].x;
-		FighterBulletScript FighterBulletDamageScript = test.GetComponent (typeof(FighterBulletScript)) as FighterBulletScript;
-		FighterBulletDamageScript.BulletInfo (thisFire);
+		Rigidbody Bullet = Instantiate (FighterBullet [FighterSelectedInfo [6]], MainFighterGun [6].transform.position, MainFighterGun [6].transform.rotation) as Rigidbody;
+		Bullet.velocity = MainFighterGun [6].transform.forward * WeaponSelected [FighterSelectedInfo [6]].z * 300f;
+		int bulletDamage = (int)WeaponSelected [FighterSelectedInfo [6]].x;
+		FighterBulletScript FighterBulletDamageScript = Bullet.GetComponent (typeof(FighterBulletScript)) as FighterBulletScript;
+		FighterBulletDamageScript.BulletInfo (bulletDamage);
 		int gunshotClip = UnityEngine.Random.Range (0, 2);
 		if(FighterSelectedInfo [6] >= 3)
 		{
@@ -984,15 +984,15 @@ public class MainPlayerScript : MonoBehaviour {
 	void Shooting7(){
 		
 		
-		Vector3 relativePos = FighterBody.transform.TransformPoint (0, 0, anotherRealdist) - MainFighterGun [7].transform.position;
+		Vector3 relativePos = FighterBody.transform.TransformPoint (0, 0, gunAimDistance) - MainFighterGun [7].transform.position;
 		Quaternion rotation = Quaternion.LookRotation (relativePos);
 		MainFighterGun [7].transform.rotation = rotation;
 		
-		Rigidbody test = Instantiate (FighterBullet [FighterSelectedInfo [7]], MainFighterGun [7].transform.position, MainFighterGun [7].transform.rotation) as Rigidbody;
-		test.velocity = MainFighterGun [7].transform.forward * WeaponSelected [FighterSelectedInfo [7]].z * 300f;
-		int thisFire = (int)WeaponSelected [FighterSelectedInfo [7]].x;
-		FighterBulletScript FighterBulletDamageScript = test.GetComponent (typeof(FighterBulletScript)) as FighterBulletScript;
-		FighterBulletDamageScript.BulletInfo (thisFire);
+		Rigidbody Bullet = Instantiate (FighterBullet [FighterSelectedInfo [7]], MainFighterGun [7].transform.position, MainFighterGun [7].transform.rotation) as Rigidbody;
+		Bullet.velocity = MainFighterGun [7].transform.forward * WeaponSelected [FighterSelectedInfo [7]].z * 300f;
+		int bulletDamage = (int)WeaponSelected [FighterSelectedInfo [7]].x;
+		FighterBulletScript FighterBulletDamageScript = Bullet.GetComponent (typeof(FighterBulletScript)) as FighterBulletScript;
+		FighterBulletDamageScript.BulletInfo (bulletDamage);
 		int gunshotClip = UnityEngine.Random.Range (0, 2);
 		if(FighterSelectedInfo [7] >= 3)
 		{
@@ -1131,8 +1131,8 @@ public class MainPlayerScript : MonoBehaviour {
 				}
 			}
 
-			GameObject newthis = Instantiate (Explosion, MainFighter.transform.position, Quaternion.identity) as GameObject;
-			newthis.transform.parent = MainFighter.transform;
+			GameObject fighterExplosion = Instantiate (Explosion, MainFighter.transform.position, Quaternion.identity) as GameObject;
+			fighterExplosion.transform.parent = MainFighter.transform;
 
 
 			Invoke ("EndMenu", 4f);
@@ -1186,8 +1186,8 @@ public class MainPlayerScript : MonoBehaviour {
 		
 		for (int i = 0; i<EnemiesBullet.Length; i++){
 			
-			EnemyBulletScript Enemy1 = EnemiesBullet[i].GetComponent(typeof (EnemyBulletScript)) as EnemyBulletScript;
-			Enemy1.Destroy();
+			EnemyBulletScript BulletScr = EnemiesBullet[i].GetComponent(typeof (EnemyBulletScript)) as EnemyBulletScript;
+			BulletScr.Destroy();
 		}
 		
 		
@@ -1223,16 +1223,14 @@ public class MainPlayerScript : MonoBehaviour {
 		AutoFireBox = GameObject.FindGameObjectsWithTag ("Enemy");
 		AutoFireBox = AutoFireBox.OrderBy (AutoFireBox => Vector3.Distance (AutoFireBox.transform.position, MainFighter.transform.position)).ToArray ();
 		
-		string[] Enemytemp = new string[5];
+		string[] radarLines = new string[5];
 		for (int i = 0; i<5; i++) {
 			if(i<AutoFireBox.Length){
-				Enemytemp [i] = AutoFireBox [i].transform.name+ "  " + Mathf.RoundToInt(Vector3.Distance(AutoFireBox [i].transform.position, MainFighter.transform.position)/50)/10f;
+				radarLines [i] = AutoFireBox [i].transform.name+ "  " + Mathf.RoundToInt(Vector3.Distance(AutoFireBox [i].transform.position, MainFighter.transform.position)/50)/10f;
 			}
 		}
 		
-		Text thisText = ProximityText.GetComponent<Text> ();
-		thisText.text = "RADAR:\n"+Enemytemp[0]+"\n"+Enemytemp[1]+"\n"+Enemytemp[2]+"\n"+Enemytemp[3]+"\n"+Enemytemp[4];
-		ProximityText.text = thisText.text;
+		ProximityText.text = "RADAR:\n"+radarLines[0]+"\n"+radarLines[1]+"\n"+radarLines[2]+"\n"+radarLines[3]+"\n"+radarLines[4];
 
 		Counter++;
 		if(Counter > 2){Counter =0;}
@@ -1281,8 +1279,8 @@ public class MainPlayerScript : MonoBehaviour {
 
 		for (int i = 0; i<EnemiesBullet.Length; i++){
 		
-			EnemyBulletScript Enemy1 = EnemiesBullet[i].GetComponent(typeof (EnemyBulletScript)) as EnemyBulletScript;
-			Enemy1.PauseMenuOn();
+			EnemyBulletScript BulletScr = EnemiesBullet[i].GetComponent(typeof (EnemyBulletScript)) as EnemyBulletScript;
+			BulletScr.PauseMenuOn();
 		}
 		
 		
@@ -1346,8 +1344,8 @@ public class MainPlayerScript : MonoBehaviour {
 		
 		for (int i = 0; i<EnemiesBullet.Length; i++){
 			
-			EnemyBulletScript Enemy1 = EnemiesBullet[i].GetComponent(typeof (EnemyBulletScript)) as EnemyBulletScript;
-			Enemy1.PauseMenuOff();
+			EnemyBulletScript BulletScr = EnemiesBullet[i].GetComponent(typeof (EnemyBulletScript)) as EnemyBulletScript;
+			BulletScr.PauseMenuOff();
 		}
 		
 		

@@ -48,11 +48,11 @@ public class MissileScript : MonoBehaviour {
 			{
 				if (!MotherShipTarget) 
 				{
-					GameObject Clone = (GameObject)Instantiate (Explosion, Target.transform.position, Quaternion.identity);									
+					Instantiate (Explosion, Target.transform.position, Quaternion.identity);									
 				}
 				if (MotherShipTarget) 
 				{
-					GameObject Clone = (GameObject)Instantiate (FinalExplosion, Target.transform.position, Quaternion.identity);
+					Instantiate (FinalExplosion, Target.transform.position, Quaternion.identity);
 					mainPlayerScr.MothershipDestroyed ();
 				}
 
