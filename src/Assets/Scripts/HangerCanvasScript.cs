@@ -18,13 +18,13 @@ public class HangerCanvasScript : MonoBehaviour
 	
 	public Sprite LeftButtonClicked, RightButtonClicked, UseButtonClicked, UseButtonNormal, BuyButtonClicked, BuyButtonNormal, BuyButtonMid, BuyButtonMidClicked, MenuButtonClicked, PlayButtonClicked, WeaponsButtonClicked, WeaponsBoughtButtonClicked, SFGPanelButtonClicked, RFGPanelButtonClicked;
 	
-	public UnityEngine.UI.Image LeftButtonImageHolder, RightButtonImageHolder, MiddleButtonImageHolder, MenuButtonImageHolder, PlayButtonImageHolder, WeaponsButtonImageHolder;
+	public Image LeftButtonImageHolder, RightButtonImageHolder, MiddleButtonImageHolder, MenuButtonImageHolder, PlayButtonImageHolder, WeaponsButtonImageHolder;
 	
-	public UnityEngine.UI.Image[] WeaponClassBuyButtonImageHolder;
+	public Image[] WeaponClassBuyButtonImageHolder;
 	
 	public GameObject[] WeaponClassBuyButton;
 	
-	public UnityEngine.UI.Image SFGPanelButtonImageHolder, RFGPanelButtonImageHolder, WeaponsBoughtButtonImageHolder;
+	public Image SFGPanelButtonImageHolder, RFGPanelButtonImageHolder, WeaponsBoughtButtonImageHolder;
 	
 	public Sprite[] Nr;
 	
@@ -32,21 +32,21 @@ public class HangerCanvasScript : MonoBehaviour
 	
 	public Sprite[] WeaponClassIcon;
 	
-	public UnityEngine.UI.Image[] FighterWeaponSlotIconImage;
+	public Image[] FighterWeaponSlotIconImage;
 	
 	public GameObject[] FighterWeaponSlotIcon;
 	
-	public UnityEngine.UI.Image[] FighterWeaponSelectImageHolder;
+	public Image[] FighterWeaponSelectImageHolder;
 	
 	public GameObject[] FighterWeaponSelect;
 	
-	public UnityEngine.UI.Image[] FighterWeaponSelectNrAvailable, FighterWeaponBoughtNrAvailable;
+	public Image[] FighterWeaponSelectNrAvailable, FighterWeaponBoughtNrAvailable;
 	
 	public GameObject[] FighterWeaponSelectNr;
 	
 	public Sprite[] FighterWeaponSelectClicked;
 	
-	public UnityEngine.UI.Image[] FighterColor;
+	public Image[] FighterColor;
 	
 	public Sprite[] ColorClicked;
 	
@@ -54,15 +54,15 @@ public class HangerCanvasScript : MonoBehaviour
 	
 	public Sprite[] WeaponSlotClicked, MaxClassImage;
 	
-	public UnityEngine.UI.Image MaxClassImageHolder;
+	public Image MaxClassImageHolder;
 	
 	public Sprite FighterStatsButtonClicked;
 	
 	public GameObject[] WeaponSlot;
 	
-	public UnityEngine.UI.Image[] WeaponSlotImage;
+	public Image[] WeaponSlotImage;
 	
-	public UnityEngine.UI.Image FighterStatsImage;
+	public Image FighterStatsImage;
 	
 	public GameObject StatsSidePanel;
 	
@@ -108,7 +108,7 @@ public class HangerCanvasScript : MonoBehaviour
 	
 	public Sprite[] FightersCostPanelImage;
 	
-	public UnityEngine.UI.Image FighterCostPanelImageHolder;
+	public Image FighterCostPanelImageHolder;
 	
 	public GameObject FighterCostPanel;
 	
@@ -118,7 +118,7 @@ public class HangerCanvasScript : MonoBehaviour
 	
 	private int[] WeaponPrice, FighterPrice;
 	
-	public UnityEngine.UI.Image[] MoneyNr;
+	public Image[] MoneyNr;
 	public GameObject[] MoneyNrObject;
 	
 	private bool UseActive;
@@ -307,26 +307,26 @@ public class HangerCanvasScript : MonoBehaviour
 			CryptoPlayerPrefs.SetInt("AllBattleshipDestroyed", 0);
 			CryptoPlayerPrefs.SetInt("TimesPlayed", 0);
 			Ambient.volume = 0.4f;
-			LeftButton.GetComponent<UnityEngine.UI.Button>().interactable = false;
-			LeftButton.GetComponent<UnityEngine.UI.Image>().raycastTarget = false;
+			LeftButton.GetComponent<Button>().interactable = false;
+			LeftButton.GetComponent<Image>().raycastTarget = false;
 			LeftButton.GetComponent<BoxCollider>().enabled = false;
-			RightButton.GetComponent<UnityEngine.UI.Button>().interactable = false;
-			RightButton.GetComponent<UnityEngine.UI.Image>().raycastTarget = false;
+			RightButton.GetComponent<Button>().interactable = false;
+			RightButton.GetComponent<Image>().raycastTarget = false;
 			RightButton.GetComponent<BoxCollider>().enabled = false;
-			BuyWeaponsButton.GetComponent<UnityEngine.UI.Button>().interactable = false;
-			BuyWeaponsButton.GetComponent<UnityEngine.UI.Image>().raycastTarget = false;
+			BuyWeaponsButton.GetComponent<Button>().interactable = false;
+			BuyWeaponsButton.GetComponent<Image>().raycastTarget = false;
 			BuyWeaponsButton.GetComponent<BoxCollider>().enabled = false;
-			PlayButton.GetComponent<UnityEngine.UI.Button>().interactable = false;
-			PlayButton.GetComponent<UnityEngine.UI.Image>().raycastTarget = false;
+			PlayButton.GetComponent<Button>().interactable = false;
+			PlayButton.GetComponent<Image>().raycastTarget = false;
 			PlayButton.GetComponent<BoxCollider>().enabled = false;
-			BackButton.GetComponent<UnityEngine.UI.Button>().interactable = false;
-			BackButton.GetComponent<UnityEngine.UI.Image>().raycastTarget = false;
+			BackButton.GetComponent<Button>().interactable = false;
+			BackButton.GetComponent<Image>().raycastTarget = false;
 			BackButton.GetComponent<BoxCollider>().enabled = false;
-			WeaponSlot[0].GetComponent<UnityEngine.UI.Button>().interactable = false;
-			WeaponSlot[0].GetComponent<UnityEngine.UI.Image>().raycastTarget = false;
+			WeaponSlot[0].GetComponent<Button>().interactable = false;
+			WeaponSlot[0].GetComponent<Image>().raycastTarget = false;
 			WeaponSlot[0].GetComponent<BoxCollider>().enabled = false;
-			WeaponSlot[1].GetComponent<UnityEngine.UI.Button>().interactable = false;
-			WeaponSlot[1].GetComponent<UnityEngine.UI.Image>().raycastTarget = false;
+			WeaponSlot[1].GetComponent<Button>().interactable = false;
+			WeaponSlot[1].GetComponent<Image>().raycastTarget = false;
 			WeaponSlot[1].GetComponent<BoxCollider>().enabled = false;
 			
 			InvokeRepeating("ButtonSign", 2.0f, 0.5f);
@@ -880,11 +880,11 @@ public class HangerCanvasScript : MonoBehaviour
 
 				if (SecondTimePlaying == false && FirstTimePlaying == true && SecondTimeStep == 0)
 				{
-					BuyWeaponsButton.GetComponent<UnityEngine.UI.Button>().interactable = true;
-					BuyWeaponsButton.GetComponent<UnityEngine.UI.Image>().raycastTarget = true;
+					BuyWeaponsButton.GetComponent<Button>().interactable = true;
+					BuyWeaponsButton.GetComponent<Image>().raycastTarget = true;
 					BuyWeaponsButton.GetComponent<BoxCollider>().enabled = true;
-					MiddleButton.GetComponent<UnityEngine.UI.Button>().interactable = false;
-					MiddleButton.GetComponent<UnityEngine.UI.Image>().raycastTarget = false;
+					MiddleButton.GetComponent<Button>().interactable = false;
+					MiddleButton.GetComponent<Image>().raycastTarget = false;
 					MiddleButton.GetComponent<BoxCollider>().enabled = false;
 					SecondTimeStep = 1;
 					stepChange = true;
@@ -941,11 +941,11 @@ public class HangerCanvasScript : MonoBehaviour
 			//Instructions for first time playing. Enables buy weapons button.
 			if (SecondTimePlaying == false && FirstTimePlaying == true && SecondTimeStep == 0)
 			{
-				BuyWeaponsButton.GetComponent<UnityEngine.UI.Button>().interactable = true;
-				BuyWeaponsButton.GetComponent<UnityEngine.UI.Image>().raycastTarget = true;
+				BuyWeaponsButton.GetComponent<Button>().interactable = true;
+				BuyWeaponsButton.GetComponent<Image>().raycastTarget = true;
 				BuyWeaponsButton.GetComponent<BoxCollider>().enabled = true;
-				MiddleButton.GetComponent<UnityEngine.UI.Button>().interactable = false;
-				MiddleButton.GetComponent<UnityEngine.UI.Image>().raycastTarget = false;
+				MiddleButton.GetComponent<Button>().interactable = false;
+				MiddleButton.GetComponent<Image>().raycastTarget = false;
 				MiddleButton.GetComponent<BoxCollider>().enabled = false;
 				SecondTimeStep = 1;
 				stepChange = true;
@@ -956,17 +956,17 @@ public class HangerCanvasScript : MonoBehaviour
 			//Instructions for first time playing. Enables back and play buttons.
 			if (SecondTimePlaying == false && FirstTimePlaying == true && SecondTimeWeaponBuy == 4 && SecondTimeStep == 9)
 			{
-				BackButton.GetComponent<UnityEngine.UI.Button>().interactable = true;
-				BackButton.GetComponent<UnityEngine.UI.Image>().raycastTarget = true;
+				BackButton.GetComponent<Button>().interactable = true;
+				BackButton.GetComponent<Image>().raycastTarget = true;
 				BackButton.GetComponent<BoxCollider>().enabled = true;
-				PlayButton.GetComponent<UnityEngine.UI.Button>().interactable = true;
-				PlayButton.GetComponent<UnityEngine.UI.Image>().raycastTarget = true;
+				PlayButton.GetComponent<Button>().interactable = true;
+				PlayButton.GetComponent<Image>().raycastTarget = true;
 				PlayButton.GetComponent<BoxCollider>().enabled = true;
-				LeftButton.GetComponent<UnityEngine.UI.Button>().interactable = true;
-				LeftButton.GetComponent<UnityEngine.UI.Image>().raycastTarget = true;
+				LeftButton.GetComponent<Button>().interactable = true;
+				LeftButton.GetComponent<Image>().raycastTarget = true;
 				LeftButton.GetComponent<BoxCollider>().enabled = true;
-				RightButton.GetComponent<UnityEngine.UI.Button>().interactable = true;
-				RightButton.GetComponent<UnityEngine.UI.Image>().raycastTarget = true;
+				RightButton.GetComponent<Button>().interactable = true;
+				RightButton.GetComponent<Image>().raycastTarget = true;
 				RightButton.GetComponent<BoxCollider>().enabled = true;
 				SecondTimeStep = 10;
 				stepChange = true;
@@ -1023,21 +1023,21 @@ public class HangerCanvasScript : MonoBehaviour
 			//Tutorial first time playing: only class 1 RFG weapons can be bought
 			if (SecondTimePlaying == false && FirstTimePlaying == true && SecondTimeStep == 1)
 			{
-				SFGWeaponsBuyButton.GetComponent<UnityEngine.UI.Button>().interactable = false;
-				CurrentWeaponsBuyButton.GetComponent<UnityEngine.UI.Button>().interactable = false;
+				SFGWeaponsBuyButton.GetComponent<Button>().interactable = false;
+				CurrentWeaponsBuyButton.GetComponent<Button>().interactable = false;
 				
-				SFGWeaponsBuyButton.GetComponent<UnityEngine.UI.Image>().raycastTarget = false;
-				CurrentWeaponsBuyButton.GetComponent<UnityEngine.UI.Image>().raycastTarget = false;
+				SFGWeaponsBuyButton.GetComponent<Image>().raycastTarget = false;
+				CurrentWeaponsBuyButton.GetComponent<Image>().raycastTarget = false;
 				
 				SFGWeaponsBuyButton.GetComponent<BoxCollider>().enabled = false;
 				CurrentWeaponsBuyButton.GetComponent<BoxCollider>().enabled = false;
 				
-				WeaponClassBuyButton[1].GetComponent<UnityEngine.UI.Image>().raycastTarget = false;
-				WeaponClassBuyButton[1].GetComponent<UnityEngine.UI.Button>().interactable = false;
+				WeaponClassBuyButton[1].GetComponent<Image>().raycastTarget = false;
+				WeaponClassBuyButton[1].GetComponent<Button>().interactable = false;
 				WeaponClassBuyButton[1].GetComponent<BoxCollider>().enabled = false;
 				
-				WeaponClassBuyButton[2].GetComponent<UnityEngine.UI.Image>().raycastTarget = false;
-				WeaponClassBuyButton[2].GetComponent<UnityEngine.UI.Button>().interactable = false;
+				WeaponClassBuyButton[2].GetComponent<Image>().raycastTarget = false;
+				WeaponClassBuyButton[2].GetComponent<Button>().interactable = false;
 				WeaponClassBuyButton[2].GetComponent<BoxCollider>().enabled = false;
 				
 				SecondTimeStep = 2;
@@ -1251,12 +1251,12 @@ public class HangerCanvasScript : MonoBehaviour
 				SecondTimeWeaponBuy++;
 				if (SecondTimeWeaponBuy == 2 && SecondTimeStep == 3)
 				{
-					WeaponClassBuyButton[0].GetComponent<UnityEngine.UI.Image>().raycastTarget = false;
-					WeaponClassBuyButton[0].GetComponent<UnityEngine.UI.Button>().interactable = false;
+					WeaponClassBuyButton[0].GetComponent<Image>().raycastTarget = false;
+					WeaponClassBuyButton[0].GetComponent<Button>().interactable = false;
 					WeaponClassBuyButton[0].GetComponent<BoxCollider>().enabled = false;
 					
-					WeaponSlot[0].GetComponent<UnityEngine.UI.Image>().raycastTarget = true;
-					WeaponSlot[0].GetComponent<UnityEngine.UI.Button>().interactable = true;
+					WeaponSlot[0].GetComponent<Image>().raycastTarget = true;
+					WeaponSlot[0].GetComponent<Button>().interactable = true;
 					WeaponSlot[0].GetComponent<BoxCollider>().enabled = true;
 					SecondTimeStep = 4;
 					stepChange = true;
@@ -1624,8 +1624,8 @@ public class HangerCanvasScript : MonoBehaviour
 				SecondTimeWeaponBuy++;
 				if (SecondTimeWeaponBuy == 3 && SecondTimeStep == 6)
 				{
-					WeaponSlot[1].GetComponent<UnityEngine.UI.Button>().interactable = true;
-					WeaponSlot[1].GetComponent<UnityEngine.UI.Image>().raycastTarget = true;
+					WeaponSlot[1].GetComponent<Button>().interactable = true;
+					WeaponSlot[1].GetComponent<Image>().raycastTarget = true;
 					WeaponSlot[1].GetComponent<BoxCollider>().enabled = true;
 					SecondTimeStep = 7;
 					stepChange = true;
@@ -1636,8 +1636,8 @@ public class HangerCanvasScript : MonoBehaviour
 
 				if (SecondTimeWeaponBuy == 4 && SecondTimeStep == 8)
 				{
-					MiddleButton.GetComponent<UnityEngine.UI.Button>().interactable = true;
-					MiddleButton.GetComponent<UnityEngine.UI.Image>().raycastTarget = true;
+					MiddleButton.GetComponent<Button>().interactable = true;
+					MiddleButton.GetComponent<Image>().raycastTarget = true;
 					MiddleButton.GetComponent<BoxCollider>().enabled = true;
 					SecondTimeStep = 9;
 					stepChange = true;
@@ -2025,7 +2025,7 @@ public class HangerCanvasScript : MonoBehaviour
 		
 		for (int i = 0; i < 6; i++)
 		{
-			FighterWeaponSelect[i].GetComponent<UnityEngine.UI.Button>().interactable = true;
+			FighterWeaponSelect[i].GetComponent<Button>().interactable = true;
 			FighterWeaponSelectNr[i].SetActive(true);
 			if (FighterWeaponInfo[targetXPos/7][i] > 0 || FighterInfo[targetXPos/7][0] == i)
 			{
@@ -2040,13 +2040,13 @@ public class HangerCanvasScript : MonoBehaviour
 		if (targetXPos < 14)
 		{
 			MaxClassImageHolder.overrideSprite = null;
-			FighterWeaponSelect[2].GetComponent<UnityEngine.UI.Button>().interactable = false;
+			FighterWeaponSelect[2].GetComponent<Button>().interactable = false;
 			FighterWeaponSelectNr[2].SetActive(false);
-			FighterWeaponSelect[5].GetComponent<UnityEngine.UI.Button>().interactable = false;
+			FighterWeaponSelect[5].GetComponent<Button>().interactable = false;
 			FighterWeaponSelectNr[5].SetActive(false);
-			FighterWeaponSelect[1].GetComponent<UnityEngine.UI.Button>().interactable = false;
+			FighterWeaponSelect[1].GetComponent<Button>().interactable = false;
 			FighterWeaponSelectNr[1].SetActive(false);
-			FighterWeaponSelect[4].GetComponent<UnityEngine.UI.Button>().interactable = false;
+			FighterWeaponSelect[4].GetComponent<Button>().interactable = false;
 			FighterWeaponSelectNr[4].SetActive(false);
 			FighterWeaponSelect[1].GetComponent<BoxCollider>().enabled = false;
 			FighterWeaponSelect[4].GetComponent<BoxCollider>().enabled = false;
@@ -2058,9 +2058,9 @@ public class HangerCanvasScript : MonoBehaviour
 		if (targetXPos == 14 || targetXPos == 21)
 		{
 			MaxClassImageHolder.overrideSprite = MaxClassImage[1];
-			FighterWeaponSelect[2].GetComponent<UnityEngine.UI.Button>().interactable = false;
+			FighterWeaponSelect[2].GetComponent<Button>().interactable = false;
 			FighterWeaponSelectNr[2].SetActive(false);
-			FighterWeaponSelect[5].GetComponent<UnityEngine.UI.Button>().interactable = false;
+			FighterWeaponSelect[5].GetComponent<Button>().interactable = false;
 			FighterWeaponSelectNr[5].SetActive(false);
 			FighterWeaponSelect[2].GetComponent<BoxCollider>().enabled = false;
 			FighterWeaponSelect[5].GetComponent<BoxCollider>().enabled = false;
@@ -2122,7 +2122,7 @@ public class HangerCanvasScript : MonoBehaviour
 		
 		for (int i = 0; i < 6; i++)
 		{
-			FighterWeaponSelect[i].GetComponent<UnityEngine.UI.Button>().interactable = true;
+			FighterWeaponSelect[i].GetComponent<Button>().interactable = true;
 			FighterWeaponSelectNr[i].SetActive(true);
 			if (FighterWeaponInfo[targetXPos/7][i] > 0 || FighterInfo[targetXPos/7][1] == i)
 			{
@@ -2137,13 +2137,13 @@ public class HangerCanvasScript : MonoBehaviour
 		if (targetXPos < 14)
 		{
 			MaxClassImageHolder.overrideSprite = null;
-			FighterWeaponSelect[2].GetComponent<UnityEngine.UI.Button>().interactable = false;
+			FighterWeaponSelect[2].GetComponent<Button>().interactable = false;
 			FighterWeaponSelectNr[2].SetActive(false);
-			FighterWeaponSelect[5].GetComponent<UnityEngine.UI.Button>().interactable = false;
+			FighterWeaponSelect[5].GetComponent<Button>().interactable = false;
 			FighterWeaponSelectNr[5].SetActive(false);
-			FighterWeaponSelect[1].GetComponent<UnityEngine.UI.Button>().interactable = false;
+			FighterWeaponSelect[1].GetComponent<Button>().interactable = false;
 			FighterWeaponSelectNr[1].SetActive(false);
-			FighterWeaponSelect[4].GetComponent<UnityEngine.UI.Button>().interactable = false;
+			FighterWeaponSelect[4].GetComponent<Button>().interactable = false;
 			FighterWeaponSelectNr[4].SetActive(false);
 			FighterWeaponSelect[1].GetComponent<BoxCollider>().enabled = false;
 			FighterWeaponSelect[4].GetComponent<BoxCollider>().enabled = false;
@@ -2155,9 +2155,9 @@ public class HangerCanvasScript : MonoBehaviour
 		if (targetXPos == 14 || targetXPos == 21)
 		{
 			MaxClassImageHolder.overrideSprite = MaxClassImage[1];
-			FighterWeaponSelect[2].GetComponent<UnityEngine.UI.Button>().interactable = false;
+			FighterWeaponSelect[2].GetComponent<Button>().interactable = false;
 			FighterWeaponSelectNr[2].SetActive(false);
-			FighterWeaponSelect[5].GetComponent<UnityEngine.UI.Button>().interactable = false;
+			FighterWeaponSelect[5].GetComponent<Button>().interactable = false;
 			FighterWeaponSelectNr[5].SetActive(false);
 			FighterWeaponSelect[2].GetComponent<BoxCollider>().enabled = false;
 			FighterWeaponSelect[5].GetComponent<BoxCollider>().enabled = false;
@@ -2215,7 +2215,7 @@ public class HangerCanvasScript : MonoBehaviour
 		
 		for (int i = 0; i < 6; i++)
 		{
-			FighterWeaponSelect[i].GetComponent<UnityEngine.UI.Button>().interactable = true;
+			FighterWeaponSelect[i].GetComponent<Button>().interactable = true;
 			FighterWeaponSelectNr[i].SetActive(true);
 			if (FighterWeaponInfo[targetXPos/7][i] > 0 || FighterInfo[targetXPos/7][2] == i)
 			{
@@ -2230,9 +2230,9 @@ public class HangerCanvasScript : MonoBehaviour
 		if (targetXPos < 21)
 		{
 			MaxClassImageHolder.overrideSprite = MaxClassImage[1];
-			FighterWeaponSelect[2].GetComponent<UnityEngine.UI.Button>().interactable = false;
+			FighterWeaponSelect[2].GetComponent<Button>().interactable = false;
 			FighterWeaponSelectNr[2].SetActive(false);
-			FighterWeaponSelect[5].GetComponent<UnityEngine.UI.Button>().interactable = false;
+			FighterWeaponSelect[5].GetComponent<Button>().interactable = false;
 			FighterWeaponSelectNr[5].SetActive(false);
 			FighterWeaponSelect[2].GetComponent<BoxCollider>().enabled = false;
 			FighterWeaponSelect[5].GetComponent<BoxCollider>().enabled = false;
@@ -2285,7 +2285,7 @@ public class HangerCanvasScript : MonoBehaviour
 		
 		for (int i = 0; i < 6; i++)
 		{
-			FighterWeaponSelect[i].GetComponent<UnityEngine.UI.Button>().interactable = true;
+			FighterWeaponSelect[i].GetComponent<Button>().interactable = true;
 			FighterWeaponSelectNr[i].SetActive(true);
 			if (FighterWeaponInfo[targetXPos/7][i] > 0 || FighterInfo[targetXPos/7][3] == i)
 			{
@@ -2300,9 +2300,9 @@ public class HangerCanvasScript : MonoBehaviour
 		if (targetXPos < 21)
 		{
 			MaxClassImageHolder.overrideSprite = MaxClassImage[1];
-			FighterWeaponSelect[2].GetComponent<UnityEngine.UI.Button>().interactable = false;
+			FighterWeaponSelect[2].GetComponent<Button>().interactable = false;
 			FighterWeaponSelectNr[2].SetActive(false);
-			FighterWeaponSelect[5].GetComponent<UnityEngine.UI.Button>().interactable = false;
+			FighterWeaponSelect[5].GetComponent<Button>().interactable = false;
 			FighterWeaponSelectNr[5].SetActive(false);
 			FighterWeaponSelect[2].GetComponent<BoxCollider>().enabled = false;
 			FighterWeaponSelect[5].GetComponent<BoxCollider>().enabled = false;
@@ -2355,7 +2355,7 @@ public class HangerCanvasScript : MonoBehaviour
 		
 		for (int i = 0; i < 6; i++)
 		{
-			FighterWeaponSelect[i].GetComponent<UnityEngine.UI.Button>().interactable = true;
+			FighterWeaponSelect[i].GetComponent<Button>().interactable = true;
 			FighterWeaponSelectNr[i].SetActive(true);
 			if (FighterWeaponInfo[targetXPos/7][i] > 0 || FighterInfo[targetXPos/7][4] == i)
 			{
@@ -2410,7 +2410,7 @@ public class HangerCanvasScript : MonoBehaviour
 		
 		for (int i = 0; i < 6; i++)
 		{
-			FighterWeaponSelect[i].GetComponent<UnityEngine.UI.Button>().interactable = true;
+			FighterWeaponSelect[i].GetComponent<Button>().interactable = true;
 			FighterWeaponSelectNr[i].SetActive(true);
 			if (FighterWeaponInfo[targetXPos/7][i] > 0 || FighterInfo[targetXPos/7][5] == i)
 			{
@@ -2465,7 +2465,7 @@ public class HangerCanvasScript : MonoBehaviour
 		
 		for (int i = 0; i < 6; i++)
 		{
-			FighterWeaponSelect[i].GetComponent<UnityEngine.UI.Button>().interactable = true;
+			FighterWeaponSelect[i].GetComponent<Button>().interactable = true;
 			FighterWeaponSelectNr[i].SetActive(true);
 			if (FighterWeaponInfo[targetXPos/7][i] > 0 || FighterInfo[targetXPos/7][6] == i)
 			{
@@ -2520,7 +2520,7 @@ public class HangerCanvasScript : MonoBehaviour
 		
 		for (int i = 0; i < 6; i++)
 		{
-			FighterWeaponSelect[i].GetComponent<UnityEngine.UI.Button>().interactable = true;
+			FighterWeaponSelect[i].GetComponent<Button>().interactable = true;
 			FighterWeaponSelectNr[i].SetActive(true);
 			if (FighterWeaponInfo[targetXPos/7][i] > 0 || FighterInfo[targetXPos/7][7] == i)
 			{
@@ -2858,7 +2858,7 @@ public class HangerCanvasScript : MonoBehaviour
 		{	
 				if (SecondTimeStep == 0)
 				{
-					MiddleButton.GetComponent<UnityEngine.UI.Image>().overrideSprite = BuyButtonMidClicked;
+					MiddleButton.GetComponent<Image>().overrideSprite = BuyButtonMidClicked;
 
 					if (SoundBox.isPlaying == false || stepChange == true)
 					{
@@ -3022,7 +3022,7 @@ public class HangerCanvasScript : MonoBehaviour
 				}
 				if (SecondTimeStep == 9)
 				{
-					MiddleButton.GetComponent<UnityEngine.UI.Image>().overrideSprite = UseButtonClicked;
+					MiddleButton.GetComponent<Image>().overrideSprite = UseButtonClicked;
 					
 					if (SoundBox.isPlaying == false || stepChange == true)
 					{
@@ -3042,7 +3042,7 @@ public class HangerCanvasScript : MonoBehaviour
 				}
 				if (SecondTimeStep == 10)
 				{
-					PlayButton.GetComponent<UnityEngine.UI.Image>().overrideSprite = PlayButtonClicked;
+					PlayButton.GetComponent<Image>().overrideSprite = PlayButtonClicked;
 					if (SoundBox.isPlaying == false || stepChange == true)
 					{
 						if (SpeechDelay == false && IsInvoking("Delay") == false)
@@ -3065,7 +3065,7 @@ public class HangerCanvasScript : MonoBehaviour
 		{
 			if (SecondTimeStep == 0 && gazedAt == false)
 			{
-				MiddleButton.GetComponent<UnityEngine.UI.Image>().overrideSprite = BuyButtonMid;
+				MiddleButton.GetComponent<Image>().overrideSprite = BuyButtonMid;
 			}
 			if (SecondTimeStep == 1 && gazedAt == false)
 			{
@@ -3101,11 +3101,11 @@ public class HangerCanvasScript : MonoBehaviour
 			}
 			if (SecondTimeStep == 9 && gazedAt == false)
 			{
-				MiddleButton.GetComponent<UnityEngine.UI.Image>().overrideSprite = null;
+				MiddleButton.GetComponent<Image>().overrideSprite = null;
 			}
 			if (SecondTimeStep == 10 && gazedAt == false)
 			{
-				PlayButton.GetComponent<UnityEngine.UI.Image>().overrideSprite = null;
+				PlayButton.GetComponent<Image>().overrideSprite = null;
 			}
 			ButtonSignBool = false;
 		}
